@@ -2,7 +2,6 @@ using System;
 using VCommonConsoleLib.Interfaces;
 using SiImpactEditor.ViewModels;
 using System.Windows.Forms;
-using VirtualUserControlLib.Interfaces;
 using VirtualUserControlLib.ViewModels;
 using System.Windows;
 using SiImpactEditor.Common;

@@ -3,7 +3,6 @@ using System.Windows.Media;
 using System.Collections.Generic;
 
 using VCommonConsoleLib.Common;
-using VCommonConsoleLib.Database.Shows;
 
 using VirtualUserControlLib.ViewModels;
 

@@ -8,7 +8,7 @@ using SiImpactEditor.Common;
 
 namespace SiImpactEditor.ViewModels
 {
-    class CAltSwitchViewModel
+    public class CAltSwitchViewModel
     {
         private CButtonViewModel m_cAltSwitch;
 

@@ -16,7 +16,7 @@ namespace SiImpactEditor.ViewModels
     /// Holds the CLR and SOLO CLR buttons and routes updates, LED reads and state capture to them
     /// by control ID.
     /// </summary>
-    class CClearGroupViewModel
+    public class CClearGroupViewModel
     {
         /// <summary>
         /// The methods below use indexes 0 and 1 directly, so changing this count means changing

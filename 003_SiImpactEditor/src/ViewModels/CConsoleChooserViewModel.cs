@@ -63,7 +63,7 @@ namespace SiImpactEditor.ViewModels
                     default:
                         break;
                 }
-                m_iEvent.Publish(new ClickEventArgs(new CVirtualConsole(m_eConsoleType, eNewConsoleVariant))); 
+                m_iEvent.PublishOnUIThreadAsync(new ClickEventArgs(new CVirtualConsole(m_eConsoleType, eNewConsoleVariant))); 
             }
         }
     }

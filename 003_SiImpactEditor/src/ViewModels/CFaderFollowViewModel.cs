@@ -15,7 +15,7 @@ namespace SiImpactEditor.ViewModels
     /// Holds the 22 follow buttons in one array: 14 bus, then 4 matrix, then 4 effects buttons,
     /// each keyed by a control tag from 183 to 204.
     /// </summary>
-    class CFaderFollowViewModel
+    public class CFaderFollowViewModel
     {
         #region Private Members
         

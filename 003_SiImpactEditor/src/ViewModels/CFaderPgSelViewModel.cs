@@ -6,7 +6,6 @@ using VCommonConsoleLib.Common;
 using System.Collections.Generic;
 using System.Windows.Media;
 using SiImpactEditor.Event_Handlers;
-using SiImpactEditor.Event_Handlers.Interfaces;
 using SiImpactEditor.Models;
 using SiImpactEditor.TestHarness;
 using SiImpactEditor.Common;
@@ -19,7 +18,7 @@ namespace SiImpactEditor.ViewModels
     /// Holds the six fader layer selection buttons of the desk, keyed by EFaderSwitchIndex, and
     /// looks them up by control ID for LED updates, reads and state capture.
     /// </summary>
-    class CFaderPgSelViewModel
+    public class CFaderPgSelViewModel
     {
         /// <summary>
         /// The dictionary is filled here, so every property and lookup below can index it without a

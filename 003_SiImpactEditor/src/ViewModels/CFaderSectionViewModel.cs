@@ -13,7 +13,7 @@ namespace SiImpactEditor.ViewModels
     /// Holds one CFaderStripViewModel per layer fader. It routes controller messages to the strip
     /// whose control tag matches, and it reads strip states back for capture.
     /// </summary>
-    class CFaderSectionViewModel
+    public class CFaderSectionViewModel
     {
         #region Private Instance Variables
 

@@ -7,7 +7,6 @@ using System.Windows.Media.Imaging;
 using System.Windows.Controls.Primitives;
 using SiImpactEditor.Common;
 using SiImpactEditor.Models;
-using SiImpactEditor.Delegate;
 
 
 namespace SiImpactEditor.ViewModels

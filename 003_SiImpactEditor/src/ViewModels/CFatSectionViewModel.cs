@@ -22,7 +22,7 @@ namespace SiImpactEditor.ViewModels
     /// centre LEDs and the two EQ shelf images. Desk feedback finds a control by its tag, not by
     /// its dictionary key.
     /// </summary>
-    internal class CFatSectionViewModel : INotifyPropertyChanged
+    public class CFatSectionViewModel : INotifyPropertyChanged
     {
         private Dictionary<EFatSectEncoder, CRotaryEncoderViewModel> m_RotaryEncoder;
         private Dictionary<EFatSectEncoder, CEncoderCenterLEDViewModel> m_dicEncoderCenterLED;

@@ -21,7 +21,7 @@ namespace SiImpactEditor.ViewModels
     /// <summary>
     /// Class encapsulating the touch screen and surface switch view models.
     /// </summary>
-    internal class CImpactTouchScreenViewModel
+    public class CImpactTouchScreenViewModel
     {
         #region Constants..
     

@@ -13,7 +13,6 @@ using Caliburn.Micro;
 using VCommonConsoleLib.Views;
 using VCommonConsoleLib.Common;
 using VCommonConsoleLib.Events;
-using VCommonConsoleLib.Models;
 using TestHarnessLib.Events;
 using TestHarnessLib.Models;
 using IOModuleLib.ViewModels;
@@ -283,6 +282,15 @@ namespace SiImpactEditor.ViewModels
       public void Handle(ClickEventArgs Message)
       {
          Console = Message.ConsoleType;
+      }
+
+      /// <summary>
+      /// The event aggregator delivers the message here; it is handled by Handle.
+      /// </summary>
+      public System.Threading.Tasks.Task HandleAsync(ClickEventArgs Message, System.Threading.CancellationToken cancellationToken)
+      {
+         Handle(Message);
+         return System.Threading.Tasks.Task.CompletedTask;
       }
 
       #endregion

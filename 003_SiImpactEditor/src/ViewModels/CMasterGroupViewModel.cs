@@ -14,7 +14,7 @@ namespace SiImpactEditor.ViewModels
     /// Master section: the LR and MONO faders, each with an ON and a SEL button. Updates, reads and
     /// state capture are routed to them by control ID.
     /// </summary>
-    class CMasterGroupViewModel
+    public class CMasterGroupViewModel
     {
         // For Controls of Master Section
         private CVirtualFaderViewModel m_cMONOFader;        // Fader for MONOSEL Channel

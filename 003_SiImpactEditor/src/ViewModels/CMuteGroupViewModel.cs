@@ -11,7 +11,7 @@ using SiImpactEditor.Models;
 
 namespace SiImpactEditor.ViewModels
 {
-    class CMuteGroupViewModel
+    public class CMuteGroupViewModel
     {
         private const int m_nMUTE_BTN_COUNT = 8;
         //################################################

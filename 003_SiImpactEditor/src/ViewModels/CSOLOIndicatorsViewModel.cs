@@ -12,7 +12,7 @@ namespace SiImpactEditor.ViewModels
     /// - visual indicator button viewmodel. This class defines the properties of the screen - soft key
     /// - indicators (SIP, PFL and AFL) and adds the appropriate properties to the componennt
     /// </summary>
-    internal class CSOLOIndicatorsViewModel
+    public class CSOLOIndicatorsViewModel
     {
         #region MEMBERS
         /// <summary>

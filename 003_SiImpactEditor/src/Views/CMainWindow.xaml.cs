@@ -4,15 +4,13 @@ using System.Windows.Controls;
 
 using System.Windows.Interop;
 
-using DialogHelper;
 using Microsoft.Win32;
-using Microsoft.Windows.Controls.Ribbon;
+using System.Windows.Controls.Ribbon;
 
 using SiImpactEditor.Models;
 using SiImpactEditor.Common;
 using VirtualUserControlLib.Common;
 using SiImpactEditor.ViewModels;
-using SiImpactEditor.Delegate;
 using VCommonConsoleLib.ViewModels;
 using VirtualUserControlLib.ViewModels;
 
