@@ -42,11 +42,16 @@ namespace SiImpactEditor.ViewModels
         private CCommonEventHandlers m_cEventHandler = CCommonEventHandlers.CtrlEventHandler;
 
         /// <summary>
-        /// First and last SEL switch ids (strips, then LR and MONO); a SEL update makes the
+        /// First and last SEL switch ids (strips, then LR and MONO); a lit SEL makes the
         /// control section follow that strip.
         /// </summary>
         private const int m_nSEL_SWITCH_FIRST = 101;
         private const int m_nSEL_SWITCH_LAST = 134;
+
+        /// <summary>
+        /// The strip the control section shows: the index of the last lit SEL, -1 before any.
+        /// </summary>
+        private int m_nControlStrip = -1;
 
         #endregion
 
@@ -203,9 +208,16 @@ namespace SiImpactEditor.ViewModels
             m_cMuteGroup.vUpdateMuteGroupSwitch(nControlID, nData);
             m_cAltSwitch.vUpdateAltSwitch(nControlID, nData);
             m_cClearGroup.vUpdateClearGrpSwitch(nControlID, nData);
-            if (m_nSEL_SWITCH_FIRST <= nControlID && m_nSEL_SWITCH_LAST >= nControlID)
+            if (m_nSEL_SWITCH_FIRST <= nControlID && m_nSEL_SWITCH_LAST >= nControlID && 0 != nData)
             {
-                m_cControlFader.vControlSectionApply(nControlID - m_nSEL_SWITCH_FIRST);
+                m_nControlStrip = nControlID - m_nSEL_SWITCH_FIRST;
+                m_cControlFader.vControlSectionApply(m_nControlStrip);
+            }
+            // A fresh ON or SOLO state is copied again into the control section's buttons.
+            EControlSection eSection = CVerifyVTHResultData.Instance.GetSwitchSection(nControlID);
+            if (0 <= m_nControlStrip && (EControlSection.E_CONTROL_ON_SWITCH == eSection || EControlSection.E_CONTROL_SOLO_SWITCH == eSection))
+            {
+                m_cControlFader.vControlSectionApply(m_nControlStrip);
             }
         }
 
