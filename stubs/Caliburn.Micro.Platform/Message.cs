@@ -1,6 +1,6 @@
 // Stand-in for the Message.Attach attached property of Caliburn.Micro's WPF platform assembly (only
 // Caliburn.Micro.Core is served here). Form: "[Event E] = [Action M(p, ...)]", several joined by ';'.
-// A parameter is $source (the element), $eventArgs, or a literal converted to the parameter type.
+// A parameter is $source (the element), $eventArgs, or the name of a value of the parameter's enum.
 // The method is called on the element's DataContext when the event is raised.
 using System;
 using System.Linq;
@@ -86,12 +86,7 @@ namespace Caliburn.Micro
                 {
                     return e;
                 }
-                string strLiteral = strParameter.Trim('\'');
-                if (tParameter.IsEnum)
-                {
-                    return Enum.Parse(tParameter, strLiteral);
-                }
-                return Convert.ChangeType(strLiteral, tParameter, System.Globalization.CultureInfo.InvariantCulture);
+                return Enum.Parse(tParameter, strParameter);
             }
         }
     }

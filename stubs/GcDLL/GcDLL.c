@@ -21,8 +21,6 @@ typedef void (*GcCallback)(void);
 static char *g_pRecord = NULL;
 static size_t g_nRecordLength = 0;
 static uint64_t g_nNextHandle = 1;
-/* The callbacks registered last: the two simple ones, then the eleven of the extended set. */
-static GcCallback g_pfnCallbacks[13];
 
 static void vRecord(const char *pFormat, ...)
 {
@@ -99,8 +97,6 @@ GC_EXPORT int32_t bSendHardwareEvent(int32_t nHardwareId, int32_t nData)
 
 GC_EXPORT void vSetupVirtualCallbacksSimple(uint64_t hInstance, GcCallback pfnLong, GcCallback pfnString)
 {
-    g_pfnCallbacks[0] = pfnLong;
-    g_pfnCallbacks[1] = pfnString;
     vRecord("vSetupVirtualCallbacksSimple %llu %d", (unsigned long long)hInstance,
             (pfnLong != NULL) + (pfnString != NULL));
 }
@@ -139,7 +135,6 @@ GC_EXPORT void vSetupCallbacksHCA2KToVirtualMHxD(uint64_t hInstance, GcCallback 
                                  pfnEncoderSegmentLeds, pfnBlock, pfnStatus, pfnStringEx, pfnUInt16Ex };
     int nRegistered = 0;
     for (int i = 0; i < 11; i++) {
-        g_pfnCallbacks[2 + i] = callbacks[i];
         nRegistered += callbacks[i] != NULL;
     }
     vRecord("vSetupCallbacksHCA2KToVirtualMHxD %llu %d", (unsigned long long)hInstance, nRegistered);

@@ -22,20 +22,15 @@ namespace Ninject
 
         public T Get<T>()
         {
-            return (T)objResolve(typeof(T), null);
+            return (T)objResolve(typeof(T));
         }
 
-        public T Get<T>(string strName)
+        private object objResolve(Type tService)
         {
-            return (T)objResolve(typeof(T), strName);
-        }
-
-        private object objResolve(Type tService, string strName)
-        {
-            Binding binding = m_Bindings.FirstOrDefault(b => b.m_tService == tService && (strName == null || b.m_strName == strName));
+            Binding binding = m_Bindings.FirstOrDefault(b => b.m_tService == tService);
             if (binding == null)
             {
-                throw new InvalidOperationException("No binding for " + tService.FullName + (strName == null ? "" : " named " + strName));
+                throw new InvalidOperationException("No binding for " + tService.FullName);
             }
             if (binding.m_bSingleton && binding.m_objInstance != null)
             {
@@ -44,7 +39,7 @@ namespace Ninject
             // The public constructor with the most parameters, each resolved from the bindings.
             ConstructorInfo constructor = binding.m_tImplementation.GetConstructors()
                                                  .OrderByDescending(c => c.GetParameters().Length).First();
-            object[] arguments = constructor.GetParameters().Select(p => objResolve(p.ParameterType, null)).ToArray();
+            object[] arguments = constructor.GetParameters().Select(p => objResolve(p.ParameterType)).ToArray();
             object instance = constructor.Invoke(arguments);
             if (binding.m_bSingleton)
             {

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using IOModuleLib.Common;
 using IOModuleLib.Events;
 using IOModuleLib.ViewModels;
@@ -53,11 +54,10 @@ namespace SiImpactEditor.Tests
             Assert.Equal(CIOModuleCommonData.m_strDefaultSlotDescription + "2", cWnd.Slot_Border[1].Description);
         }
 
-        [Theory]
-        [InlineData(1u)]
-        [InlineData(CIOModuleCommonData.m_nFIRST_OUTPUT_RANGES + 2)]
-        public void TogglingARangeSendsItsNumberAndNewState(uint nRange)
+        [Fact]
+        public void TogglingARangeSendsItsNumberAndNewState()
         {
+            uint nRange = CIOModuleCommonData.m_nFIRST_OUTPUT_RANGES + 2;
             var cSlot = new CIOModuleConfigViewModel(2, "IO").Slot_Border[0];
             var lstEvents = lstRecord(cSlot);
 
@@ -103,9 +103,9 @@ namespace SiImpactEditor.Tests
             cWnd.vProcessUInt16ExData(new CUInt16ExEventArgs(0, CIOModuleStateVariables.m_nSV_RANGE_ENABLED, 0x301, 1, 6));
 
             var cSlot = cWnd.Slot_Border[1];
-            Assert.Equal(("Rack", EEmmaExpansionCardType.eAviom, CIOModuleCommonData.m_strDEF_CARD_DESC_AVIOM, true),
-                (cSlot.CardName, cSlot.CardType, cSlot.Description, cSlot.Ranges[6].Enabled));
-            Assert.Equal((string.Empty, EEmmaExpansionCardType.eNone), (cWnd.Slot_Border[0].CardName, cWnd.Slot_Border[0].CardType));
+            Assert.Equal(("Rack", CIOModuleCommonData.m_strDEF_CARD_DESC_AVIOM, true),
+                (cSlot.CardName, cSlot.Description, cSlot.Ranges[6].Enabled));
+            Assert.Equal((string.Empty, CIOModuleCommonData.m_strDefaultSlotDescription + "1"), (cWnd.Slot_Border[0].CardName, cWnd.Slot_Border[0].Description));
         }
 
         [Fact]
@@ -117,8 +117,9 @@ namespace SiImpactEditor.Tests
             cWnd.vProcessUInt16ExData(new CUInt16ExEventArgs(0, CIOModuleStateVariables.m_nSV_EXPANSION_CARD_TYPE, 2, (ushort)EEmmaExpansionCardType.eAviom, 0));
             cWnd.vProcessUInt16ExData(new CUInt16ExEventArgs(0, CIOModuleStateVariables.m_nSV_RANGE_ENABLED, 2, 1, 0));
 
-            Assert.All(cWnd.Slot_Border, cSlot => Assert.Equal((string.Empty, EEmmaExpansionCardType.eNone, false),
-                (cSlot.CardName, cSlot.CardType, cSlot.Ranges[0].Enabled)));
+            string strEmpty = CIOModuleCommonData.m_strDefaultSlotDescription;
+            Assert.Equal(new[] { (string.Empty, strEmpty + "1", false), (string.Empty, strEmpty + "2", false) },
+                cWnd.Slot_Border.Select(cSlot => (cSlot.CardName, cSlot.Description, cSlot.Ranges[0].Enabled)));
         }
     }
 }

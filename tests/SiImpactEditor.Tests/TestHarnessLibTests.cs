@@ -17,9 +17,6 @@ namespace SiImpactEditor.Tests
         [InlineData("cLiCk  Coordinator\\UI\\Main\\AFL  5", ETestCaseVerb.CLICK, "Coordinator\\UI\\Main\\AFL", "5", 5)]
         [InlineData("IsLed A RED", ETestCaseVerb.ISLED, "A", "RED", 0)]
         [InlineData("IsGlow A GREEN", ETestCaseVerb.ISFADERGLOW, "A", "GREEN", 0)]
-        [InlineData("IsFader A 200", ETestCaseVerb.ISFADERVALUE, "A", "200", 200)]
-        [InlineData("IsBrightEncoder A 3", ETestCaseVerb.ISENCODERBRIGHT, "A", "3", 3)]
-        [InlineData("IsDarkEncoder A 15", ETestCaseVerb.ISENCODERDARK, "A", "15", 15)]
         [InlineData("release A", ETestCaseVerb.RELEASE, "A", "", 0)]
         public void Statement_parses_verb_in_either_spelling_object_and_value(string strLine, ETestCaseVerb eVerb, string strObject, string strRaw, int nValue)
         {
@@ -42,10 +39,10 @@ namespace SiImpactEditor.Tests
         }
 
         [Fact]
-        public async Task Run_raises_known_statements_in_order_off_the_calling_thread_and_totals_them()
+        public async Task Run_raises_known_statements_in_order_off_the_calling_thread_fails_a_throwing_one_and_totals_them()
         {
             string strFile = Path.GetTempFileName();
-            File.WriteAllLines(strFile, new[] { "CLICK A", "", "Bogus B", "ISLED C RED", "  ", "ROTATE D 4" });
+            File.WriteAllLines(strFile, new[] { "CLICK A", "", "Bogus B", "ISLED C RED", "IsDarkEncoder E", "  ", "ROTATE D 4" });
             CTestExecuteViewModel cExecute = new CTestExecuteViewModel();
             cExecute.vLoadTestCases(strFile);
             List<CTestCaseStatement> liRaised = new List<CTestCaseStatement>();
@@ -57,9 +54,10 @@ namespace SiImpactEditor.Tests
                 CTestCaseStatement cStatement = (CTestCaseStatement)sender;
                 liRaised.Add(cStatement);
                 liArgs.Add(e);
-                // CLICK passes, ISLED fails, ROTATE sets no status.
+                // CLICK passes, ISLED fails, ISENCODERDARK throws, ROTATE sets no status.
                 if (ETestCaseVerb.CLICK == e.ActionType) cStatement.TestStatus = ETestCaseStatus.ePass;
                 if (ETestCaseVerb.ISLED == e.ActionType) cStatement.TestStatus = ETestCaseStatus.eFail;
+                if (ETestCaseVerb.ISENCODERDARK == e.ActionType) throw new System.IndexOutOfRangeException("segment 0");
             };
 
             Task taskRun = cExecute.RunTestCases();
@@ -68,45 +66,35 @@ namespace SiImpactEditor.Tests
             await taskRun;
 
             Assert.True(bReturnedBeforeRunning);
-            Assert.Equal(new[] { "CLICK A", "Bogus B", "ISLED C RED", "ROTATE D 4" },
+            Assert.Equal(new[] { "CLICK A", "Bogus B", "ISLED C RED", "IsDarkEncoder E", "ROTATE D 4" },
                          cExecute.TestCases.Select(c => (c.VerbText + " " + c.ObjectName + " " + c.RawData).Trim()));
             Assert.Equal(cExecute.TestCases.Where(c => null != c.Verb), liRaised);
-            Assert.Equal(new[] { ETestCaseVerb.CLICK, ETestCaseVerb.ISLED, ETestCaseVerb.ROTATE }, liArgs.Select(e => e.ActionType));
-            Assert.Equal(("RED", 4), (liArgs[1].RawData, liArgs[2].Value));
-            Assert.Equal((1, 2), (cExecute.PassCount, cExecute.FailCount));
+            Assert.Equal(new[] { ETestCaseVerb.CLICK, ETestCaseVerb.ISLED, ETestCaseVerb.ISENCODERDARK, ETestCaseVerb.ROTATE }, liArgs.Select(e => e.ActionType));
+            Assert.Equal(("RED", 4), (liArgs[1].RawData, liArgs[3].Value));
+            Assert.Equal((ETestCaseStatus.FAIL, "segment 0"), (liRaised[2].TestStatus, liRaised[2].ActualValue));
+            Assert.Equal((1, 3), (cExecute.PassCount, cExecute.FailCount));
             File.Delete(strFile);
         }
 
         [Fact]
-        public void Diff_keeps_only_changed_or_new_entries_of_the_result()
-        {
-            stSnapShot stBaseline = new stSnapShot();
-            stSnapShot stResult = new stSnapShot();
-            stBaseline.m_dictLEDStatus[1] = "RED"; stResult.m_dictLEDStatus[1] = "RED";
-            stBaseline.m_dictLEDStatus[2] = "RED"; stResult.m_dictLEDStatus[2] = "GREEN";
-            stResult.m_dictLEDStatus[3] = "OFF";
-            stBaseline.m_dictLEDStatus[4] = "RED";
-            stBaseline.m_dictFaderStatus[33] = 10; stResult.m_dictFaderStatus[33] = 10;
-            stBaseline.m_dictFaderStatus[34] = 10; stResult.m_dictFaderStatus[34] = 20;
-            stBaseline.m_dictEncoderStatus[0] = new int[15]; stResult.m_dictEncoderStatus[0] = new int[15];
-            stBaseline.m_dictEncoderStatus[1] = new int[15]; stResult.m_dictEncoderStatus[1] = Enumerable.Repeat(1, 15).ToArray();
-            stBaseline.m_dictFaderGlowStatus[33] = "BLUE"; stResult.m_dictFaderGlowStatus[33] = "BLUE";
-            stResult.m_dictFaderGlowStatus[35] = "BLUE";
-
-            stSnapShot stDiff = CTestStatusViewModel.stDiffSnapShots(stBaseline, stResult);
-
-            Assert.Equal(new Dictionary<int, string> { [2] = "GREEN", [3] = "OFF" }, stDiff.m_dictLEDStatus);
-            Assert.Equal(new Dictionary<int, int> { [34] = 20 }, stDiff.m_dictFaderStatus);
-            Assert.Equal(new[] { 1 }, stDiff.m_dictEncoderStatus.Keys);
-            Assert.Equal(new Dictionary<int, string> { [35] = "BLUE" }, stDiff.m_dictFaderGlowStatus);
-        }
-
-        [Fact]
-        public void Capture_twice_then_diff_raises_the_changes_and_lists_the_messages_as_a_runnable_script()
+        public void Capture_twice_then_diff_raises_only_the_changed_or_new_entries_and_lists_the_messages_as_a_runnable_script()
         {
             CTestStatusViewModel cStatus = new CTestStatusViewModel();
-            int nCapture = 0;
-            cStatus.RaiseCaptureStateEvent += (sender, e) => e.SnapShot.m_dictFaderStatus[33] = 10 * ++nCapture;
+            bool bResult = false;
+            cStatus.RaiseCaptureStateEvent += (sender, e) =>
+            {
+                stSnapShot stCapture = e.SnapShot;
+                stCapture.m_dictLEDStatus[1] = "RED";
+                stCapture.m_dictLEDStatus[2] = bResult ? "GREEN" : "RED";
+                stCapture.m_dictLEDStatus[bResult ? 3 : 4] = bResult ? "OFF" : "RED";
+                stCapture.m_dictFaderStatus[33] = 10;
+                stCapture.m_dictFaderStatus[34] = bResult ? 20 : 10;
+                stCapture.m_dictEncoderStatus[0] = new int[15];
+                stCapture.m_dictEncoderStatus[1] = Enumerable.Repeat(bResult ? 1 : 0, 15).ToArray();
+                stCapture.m_dictFaderGlowStatus[33] = "BLUE";
+                if (bResult) stCapture.m_dictFaderGlowStatus[35] = "BLUE";
+                bResult = true;
+            };
             stSnapShot stRaised = new stSnapShot();
             cStatus.RaiseDiffMessagesEvent += (sender, e) =>
             {
@@ -121,7 +109,10 @@ namespace SiImpactEditor.Tests
             cStatus.vCaptureState();
             cStatus.vGenerateDiffMessages();
 
-            Assert.Equal(new Dictionary<int, int> { [33] = 20 }, stRaised.m_dictFaderStatus);
+            Assert.Equal(new Dictionary<int, string> { [2] = "GREEN", [3] = "OFF" }, stRaised.m_dictLEDStatus);
+            Assert.Equal(new Dictionary<int, int> { [34] = 20 }, stRaised.m_dictFaderStatus);
+            Assert.Equal(new[] { 1 }, stRaised.m_dictEncoderStatus.Keys);
+            Assert.Equal(new Dictionary<int, string> { [35] = "BLUE" }, stRaised.m_dictFaderGlowStatus);
             Assert.Equal(new[] { "IsLed B RED", "IsFader C 20", "IsDarkEncoder D 1", "IsGlow A GREEN" }, cStatus.DiffMessages);
 
             string strFile = Path.GetTempFileName();

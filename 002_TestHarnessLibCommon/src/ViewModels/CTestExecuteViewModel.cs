@@ -55,7 +55,8 @@ namespace TestHarnessLib.ViewModels
 
         /// <summary>
         /// Runs the loaded statements on a worker thread. A statement with an unknown verb is not
-        /// raised and counts as a failure; one whose handler sets no status counts as neither.
+        /// raised and counts as a failure, as does one whose handler throws (its actual value is the
+        /// exception's message); one whose handler sets no status counts as neither.
         /// </summary>
         public Task RunTestCases()
         {
@@ -69,8 +70,16 @@ namespace TestHarnessLib.ViewModels
                     if (null != cStatement.Verb)
                     {
                         cStatement.TestStatus = ETestCaseStatus.NOT_RUN;
-                        if (null != RaiseExecuteEvent)
-                            RaiseExecuteEvent(cStatement, new CExecuteEventArgs(cStatement.Verb.Value, cStatement.ObjectName, cStatement.Value, cStatement.RawData));
+                        try
+                        {
+                            if (null != RaiseExecuteEvent)
+                                RaiseExecuteEvent(cStatement, new CExecuteEventArgs(cStatement.Verb.Value, cStatement.ObjectName, cStatement.Value, cStatement.RawData));
+                        }
+                        catch (Exception exHandler)
+                        {
+                            cStatement.ActualValue = exHandler.Message;
+                            cStatement.TestStatus = ETestCaseStatus.FAIL;
+                        }
                     }
                     if (ETestCaseStatus.PASS == cStatement.TestStatus)
                         PassCount++;

@@ -88,7 +88,7 @@ namespace TestHarnessLib.ViewModels
         /// The entries of stResult whose key is not in stBaseline or whose value differs (encoder
         /// segments compared element by element).
         /// </summary>
-        public static stSnapShot stDiffSnapShots(stSnapShot stBaseline, stSnapShot stResult)
+        private static stSnapShot stDiffSnapShots(stSnapShot stBaseline, stSnapShot stResult)
         {
             stSnapShot stDiff = new stSnapShot();
             vDiff(stBaseline.m_dictLEDStatus, stResult.m_dictLEDStatus, stDiff.m_dictLEDStatus, string.Equals);

@@ -303,16 +303,7 @@ namespace SiImpactEditor.ViewModels
                     break;
 
                 case EControlType.Encoder_LED:
-                    // The fat-channel encoders answer under their own responses; the monitor
-                    // encoder's LEDs go to the strip encoder with that id, if there is one.
-                    if (EGcResponseID.E_GC_RESPONSE_LED_MONITOR_ENCODER_LEDS == eResponseID)
-                    {
-                        m_cFaderSection.vUpdateEncoder(nControlID, nData);
-                    }
-                    else
-                    {
-                        m_cFatSection.vUpdateEncoder(nControlID, nData);
-                    }
+                    m_cFatSection.vUpdateEncoder(nControlID, nData);
                     break;
 
                 case EControlType.FaderGlow_LED:

@@ -23,14 +23,13 @@ namespace Ninject.Modules
     }
 
     /// <summary>
-    /// One service type, the type that implements it, its scope and its name.
+    /// One service type, the type that implements it and its scope.
     /// </summary>
     public class Binding
     {
         internal readonly Type m_tService;
         internal Type m_tImplementation;
         internal bool m_bSingleton;
-        internal string m_strName;
         internal object m_objInstance;
 
         internal Binding(Type tService)
@@ -51,9 +50,11 @@ namespace Ninject.Modules
             return this;
         }
 
+        /// <summary>
+        /// The program resolves by type only, so the name is not kept.
+        /// </summary>
         public Binding Named(string strName)
         {
-            m_strName = strName;
             return this;
         }
     }

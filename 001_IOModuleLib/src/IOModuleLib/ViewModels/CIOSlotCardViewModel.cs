@@ -84,11 +84,6 @@ namespace IOModuleLib.ViewModels
             get { return m_lstMenuItems; }
         }
 
-        public EEmmaExpansionCardType CardType
-        {
-            get { return m_eCardType; }
-        }
-
         /// <summary>The card description, or m_strDefaultSlotDescription and the slot number when empty.</summary>
         public string Description
         {
@@ -180,7 +175,6 @@ namespace IOModuleLib.ViewModels
         internal void vShowCard(EEmmaExpansionCardType eCardType)
         {
             m_eCardType = eCardType;
-            NotifyOfPropertyChange(nameof(CardType));
             NotifyOfPropertyChange(nameof(Description));
         }
 

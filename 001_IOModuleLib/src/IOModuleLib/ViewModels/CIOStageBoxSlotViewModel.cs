@@ -47,11 +47,6 @@ namespace IOModuleLib.ViewModels
             get { return CIOSlotCardViewModel.m_lstMenuItems; }
         }
 
-        public EEmmaExpansionCardType CardType
-        {
-            get { return m_eCardType; }
-        }
-
         /// <summary>The card description, or m_strDefaultSlotDescription and the slot number when empty.</summary>
         public string Description
         {
@@ -102,7 +97,6 @@ namespace IOModuleLib.ViewModels
         private void vShowCard(EEmmaExpansionCardType eCardType)
         {
             m_eCardType = eCardType;
-            NotifyOfPropertyChange(nameof(CardType));
             NotifyOfPropertyChange(nameof(Description));
         }
 
