@@ -1,8 +1,8 @@
 /*
  * Stand-in for the console engine GcDLL.dll (a device engine, not rebuilt here). It exports every
- * function the program imports, with the same signatures (cdecl): it hands out a handle, keeps the
- * callbacks it is given, answers success and records each call with its arguments, one line a
- * call. GcStubRecord reads that record back for the tests. It has no engine logic.
+ * function the program imports, with the same signatures (cdecl): it hands out a handle, answers
+ * success and records each call with its arguments (for a callback set, how many were given), one
+ * line a call. GcStubRecord reads that record back for the tests. It has no engine logic.
  */
 #include <stdarg.h>
 #include <stdint.h>

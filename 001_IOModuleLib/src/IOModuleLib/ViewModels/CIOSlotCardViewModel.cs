@@ -15,7 +15,7 @@ namespace IOModuleLib.ViewModels
         #region CONSTANTS
 
         /// <summary>Card names by EEmmaExpansionCardType.</summary>
-        internal static readonly string[] m_strCardNames = { string.Empty,
+        private static readonly string[] m_strCardNames = { string.Empty,
             CIOModuleCommonData.m_strDEF_CARD_NAME_4CHAES, CIOModuleCommonData.m_strDEF_CARD_NAME_8CHAES,
             CIOModuleCommonData.m_strDEF_CARD_NAME_AVIOM, CIOModuleCommonData.m_strDEF_CARD_NAME_COBRANET,
             CIOModuleCommonData.m_strDEF_CARD_NAME_MADI, CIOModuleCommonData.m_strDEF_CARD_NAME_MULTI,
