@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using nsVirtualApiGc;
 using SiImpactEditor.Common;
@@ -111,6 +113,31 @@ namespace SiImpactEditor.Tests
                                  "SendUWordInner PhysDev01 Card 11 4 2", "SendKeypressMessage TSGUINAV a", "ResetConsole 3",
                                  "Export show" },
                          strRecord[(strRecord.Length - 11)..]);
+        }
+
+        /// <summary>
+        /// The program's version comes from its own folder, whatever the working directory. Linux
+        /// builds name the program file without ".exe", so the test puts the program's assembly
+        /// there under that name.
+        /// </summary>
+        [Fact]
+        public void ProgramVersionIsReadFromTheProgramFolderWhateverTheWorkingDirectory()
+        {
+            string strProgram = Path.Combine(AppContext.BaseDirectory, "SiImpactEditor.exe");
+            if (!File.Exists(strProgram))
+            {
+                File.Copy(typeof(EventLogger).Assembly.Location, strProgram);
+            }
+            string strWorkingDirectory = Environment.CurrentDirectory;
+            try
+            {
+                Environment.CurrentDirectory = Path.GetTempPath();
+                Assert.Equal(typeof(EventLogger).Assembly.GetCustomAttribute<AssemblyFileVersionAttribute>().Version, EventLogger.AssemblyVersion);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = strWorkingDirectory;
+            }
         }
     }
 }

@@ -25,14 +25,14 @@ namespace SiImpactEditor.Common
         private static string m_strDllFileVersion = String.Empty;
 
         /// <summary>
-        /// Const contains the application file path relative to the Current Directory
+        /// Const contains the application file path relative to the application's folder
         /// </summary>
-        private const string m_str_APPLICATION_FILE_PATH = @"\SiImpactEditor.exe";
+        private const string m_str_APPLICATION_FILE_PATH = @"SiImpactEditor.exe";
 
         /// <summary>
-        /// Const contains the Gc Dll file path relative to the Current Directory
+        /// Const contains the Gc Dll file path relative to the application's folder
         /// </summary>
-        private const string m_str_DLL_FILE_PATH = @"\GcDLL.dll";
+        private const string m_str_DLL_FILE_PATH = @"GcDLL.dll";
 
         #endregion Private Members;
 
@@ -46,17 +46,16 @@ namespace SiImpactEditor.Common
             switch (EComponentType)
             {
                 case EComponent.VirtualSi:
-                    // The path is built from the process's current directory, not the executable's
-                    // folder, so changing the working directory changes which file is read.
-                    // GetVersionInfo throws FileNotFoundException if the file is absent.
-                    FileVersionInfo appVersion = FileVersionInfo.GetVersionInfo(System.Environment.CurrentDirectory + m_str_APPLICATION_FILE_PATH);
+                    // The path is built from the application's folder, whatever the working
+                    // directory. GetVersionInfo throws FileNotFoundException if the file is absent.
+                    FileVersionInfo appVersion = FileVersionInfo.GetVersionInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, m_str_APPLICATION_FILE_PATH));
                     // String.Format turns a null FileVersion, from a file with no version
                     // resource, into an empty string.
                     m_strAssemblyFileVersion = String.Format(@"{0}", appVersion.FileVersion);
                     break;
 
                 case EComponent.GcDLL:
-                    FileVersionInfo dllVersion = FileVersionInfo.GetVersionInfo(System.Environment.CurrentDirectory + m_str_DLL_FILE_PATH);
+                    FileVersionInfo dllVersion = FileVersionInfo.GetVersionInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, m_str_DLL_FILE_PATH));
                     m_strDllFileVersion = String.Format(@"{0} : Ver. {1}.{2}.{3}", dllVersion.ProductName, dllVersion.FileMajorPart,
                         dllVersion.FileMinorPart, dllVersion.FileBuildPart);
                     break;

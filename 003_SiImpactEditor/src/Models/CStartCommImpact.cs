@@ -19,8 +19,8 @@ namespace SiImpactEditor.Models
         #region IStartComm methods
         /// <summary>
         /// Creates and starts a console only when hInstance is 0. A nonzero handle returns 0 and
-        /// nothing is called. Each later step overwrites nStatus, so after a successful create the
-        /// caller sees only the status of the final errWaitForObjectsReady.
+        /// nothing is called. The first step that returns an error ends the setup, and that error
+        /// is returned; a throw returns a nonzero status.
         /// </summary>
         public ushort CreateVirtualConsoleInstance(ref ulong hInstance, int nConsoleType, IntPtr nptrPopup)
         {
@@ -30,8 +30,8 @@ namespace SiImpactEditor.Models
                 if (0 == hInstance) {
                     nStatus = CImpactNativeMethods.CreateVirtualConsoleInstance(ref hInstance, nConsoleType);
                     if (nStatus == 0) {
-                        // This status is overwritten by the following steps and never checked.
                         nStatus = CImpactNativeMethods.vSetConsoleInstance(hInstance);
+                        if (nStatus != 0) { return nStatus; }
                         // Impact setup callbacks
                         CImpactNativeMethods.vSetupVirtualCallbacksSimple(hInstance, CVirtualConsoleInterface.PerformerInterop.callbackLong,
                                                                           CVirtualConsoleInterface.PerformerInterop.callbackString);
@@ -52,18 +52,22 @@ namespace SiImpactEditor.Models
                                                                            CVirtualConsoleInterface.PerformerInterop.callbackStringEx,
                                                                            CVirtualConsoleInterface.PerformerInterop.callbackUint16Ex);
                         nStatus = CImpactNativeMethods.SetupTouchscreen(nptrPopup);
+                        if (nStatus != 0) { return nStatus; }
                         nStatus = CImpactNativeMethods.SetupVirtualConsoleInstance(hInstance);
+                        if (nStatus != 0) { return nStatus; }
                         // Objects are awaited both before and after resuming startup. Keep this
                         // order: setup, wait, resume, wait.
                         nStatus = CImpactNativeMethods.errWaitForObjectsReady(hInstance);
+                        if (nStatus != 0) { return nStatus; }
                         nStatus = CImpactNativeMethods.errResumeConsoleInstanceStartup(hInstance);
+                        if (nStatus != 0) { return nStatus; }
                         nStatus = CImpactNativeMethods.errWaitForObjectsReady(hInstance);
                     }
                 }
             }
             catch(Exception ex) {
-                // Not rethrown. nStatus keeps the value from the last call that returned, which is
-                // 0 if the throw came before creation returned.
+                // Not rethrown. The nonzero status tells the caller the console was not set up.
+                nStatus = UInt16.MaxValue;
                 CVirtualConsoleInterface.MainWindow.ReportError.vReportError(ex);
             }
             return nStatus;
@@ -100,7 +104,7 @@ namespace SiImpactEditor.Models
 
 
         /// <summary>
-        /// Returns PASS when the native call throws, because eErrorCode is never reassigned.
+        /// Returns DB_FILE_WRITE_ERROR when the native call throws, as the show was not exported.
         /// </summary>
         public VCommonConsoleLib.Common.DBErrcode ExportShow(string strShowFilename)
         {
@@ -109,6 +113,7 @@ namespace SiImpactEditor.Models
                 eErrorCode = CImpactNativeMethods.Export(strShowFilename);
             }
             catch(Exception ex) {
+                eErrorCode = VCommonConsoleLib.Common.DBErrcode.DB_FILE_WRITE_ERROR;
                 CVirtualConsoleInterface.MainWindow.ReportError.vReportError(ex);
             }
             return eErrorCode;

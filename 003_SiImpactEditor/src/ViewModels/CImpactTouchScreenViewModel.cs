@@ -241,6 +241,7 @@ namespace SiImpactEditor.ViewModels
             m_cStoreButton.RaiseOnMouseButtonEvnt += new EventHandler(OnMainSurfaceBtnEvnt);
             m_cNextButton.RaiseOnMouseButtonEvnt += new EventHandler(OnMainSurfaceBtnEvnt);
             m_cRecallButton.RaiseOnMouseButtonEvnt += new EventHandler(OnMainSurfaceBtnEvnt);
+            m_cAPPLYButton.RaiseOnMouseButtonEvnt += new EventHandler(OnMainSurfaceBtnEvnt);
         }
 
           
