@@ -5,7 +5,7 @@ namespace SiImpactEditor.Models
     /// <summary>
     /// Adapter that forwards each IStartComm call to CImpactNativeMethods. Exceptions are passed to
     /// ReportError. Only SendStringInner and SendUWordInner rethrow; the other methods return a
-    /// default or return nothing.
+    /// failure value or return nothing.
     /// </summary>
     public class CStartCommImpact: VCommonConsoleLib.Interfaces.IStartComm
     {
