@@ -40,7 +40,6 @@ namespace SiImpactEditor.ViewModels
             return altSwitchLed;
         }
 
-        //Libre migration-Capture Start
 
         /// <summary>
         /// Captures Led Status in Dictionary on Button Press
@@ -52,7 +51,6 @@ namespace SiImpactEditor.ViewModels
             // current background.
             CCaptureState.CaptureStateInstance.vCaptureState(DictLEDStatus, m_cAltSwitch.ButtonTag, StringColorData.GetColorString(m_cAltSwitch.ButtonBackGround));
         }
-        //Libre migration-Capture Over
         #region Getter Setter Functions
 
         /// <summary>

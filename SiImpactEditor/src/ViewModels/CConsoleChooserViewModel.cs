@@ -27,7 +27,6 @@ namespace SiImpactEditor.ViewModels
             m_iEvent = iEvent;
         }
 
-        //LibSi3-Bool logic changed
         public void vOnConsoleBtnClick(EConsoleVariant eConsoleVariant)
         {
             EConsoleVariant eNewConsoleVariant = eConsoleVariant;

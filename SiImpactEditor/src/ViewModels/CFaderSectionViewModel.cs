@@ -19,14 +19,13 @@ namespace SiImpactEditor.ViewModels
 
         private SiImpactEditor.Event_Handlers.CCommonEventHandlers m_FaderControlEvents;
                 
-        //Libre migration-Dictionary Initialization
         private Dictionary<int, int> m_FaderStripLCDString;
 
         private Dictionary<int, int> m_FaderLCDChannelDisplayColor;
 
         private Dictionary<int, int> m_FaderLCDChannelMeterColor;
         
-        private CCaptureState m_cCaptureState;              //Libre migration-Capture
+        private CCaptureState m_cCaptureState;
         #endregion
 
         #region Constructor
@@ -35,7 +34,7 @@ namespace SiImpactEditor.ViewModels
         {
             m_FaderControlEvents = SiImpactEditor.Event_Handlers.CCommonEventHandlers.CtrlEventHandler;
             
-            m_cCaptureState = CCaptureState.CaptureStateInstance;           //Libre migration-Capture
+            m_cCaptureState = CCaptureState.CaptureStateInstance;
             
             // FaderLists and both LCD dictionaries must exist before any update or capture call.
             // Every one of those methods reads them without a null check.
@@ -175,7 +174,7 @@ namespace SiImpactEditor.ViewModels
                                         ControlColorProperty.m_stfad_style,
                                         ControlColorProperty.m_dbfad_OFF,
                                         ControlColorProperty.m_dseGlo_OFF,
-                                        new SolidColorBrush(colFirstStripColor),null,null,ControlColorProperty.m_imgFaderCap,imgFaderButtonImage); //Libre migration-LCDUpdate
+                                        new SolidColorBrush(colFirstStripColor),null,null,ControlColorProperty.m_imgFaderCap,imgFaderButtonImage);
                 // Only the last 14 strips show the GEQ label. With 30 faders that is indices 16 to
                 // 29. With fewer than 14 faders the threshold goes negative and every strip gets
                 // the label.
@@ -391,7 +390,7 @@ namespace SiImpactEditor.ViewModels
         /// </summary>
         /// <param name="nLCDIndex"></param>
         /// <param name="strChannelName"></param>
-        public void vUpdateLCDInputChannelName(int nLCDIndex, string strChannelName)       //Libre migration-LCDUpdate
+        public void vUpdateLCDInputChannelName(int nLCDIndex, string strChannelName)
         {
             // The indexer throws KeyNotFoundException for an LCD index missing from the map, such
             // as 8, 9 or anything above 31. This method does not catch it. The count check only
@@ -405,7 +404,7 @@ namespace SiImpactEditor.ViewModels
         /// </summary>
         /// <param name="nLCDDispColorKey"></param>
         /// <param name="nColorIndex"></param>
-        public void vUpdateLCDDispChannelColor(int nLCDDispColorKey, int nColorIndex)    //Libre migration-LCDUpdate
+        public void vUpdateLCDDispChannelColor(int nLCDDispColorKey, int nColorIndex)
         {
             // The display map is checked before the meter map. The bool passed on tells the strip
             // LCD whether to update the meter colour (true) or the display colour (false). A key
@@ -550,7 +549,6 @@ namespace SiImpactEditor.ViewModels
             return selSwitchLed;
         }
 
-        //Libre migration-Capture Start
         /// <summary>
         /// Captures Led Status in Dictionary on Button Press
         /// </summary>
@@ -608,7 +606,6 @@ namespace SiImpactEditor.ViewModels
             }
 
         }
-        //Libre migration-Capture Over
 
         
         #endregion
