@@ -20,7 +20,7 @@ namespace SiImpactEditor
 
             // ViewModels
             Bind<ViewModels.CMainWindowViewModel>().To<ViewModels.CMainWindowViewModel>().InSingletonScope()
-                                                   .Named("Imapct Main Window");
+                                                   .Named("Impact Main Window");
 
             // Resolving by name must use these strings exactly as spelled here.
             Bind<ViewModels.CConsoleChooserViewModel>().To<ViewModels.CConsoleChooserViewModel>().InSingletonScope()

@@ -24,7 +24,7 @@ namespace SiImpactEditor.Common
         Console Types - These are the possible product types. Make
         sure they match the Console._Product.eProductType values.
         ----------------------------------------------------------*/
-        E_CCONSOLE_TYPE_INVALID = 0,   // must be 0
+        E_CONSOLE_TYPE_INVALID = 0,   // must be 0
         E_CONSOLE_TYPE_SI_IMPACT_1 = 0x80,   // 8400 - 8900 bx_1
         E_CONSOLE_TYPE_SI_IMPACT_2 = 0x81,   // 12000 
         E_CONSOLE_TYPE_SI_IMPACT_3 = 0x82,   // 18000

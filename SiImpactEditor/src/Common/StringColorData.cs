@@ -62,42 +62,42 @@ namespace SiImpactEditor.Common
         /// <summary>
         /// Tries to retrive the color name from the solidcolorbrush message
         /// </summary>
-        /// <param name="dbColorInfo">color to decode</param>
+        /// <param name="scbColorInfo">color to decode</param>
         /// <returns>color name</returns>
-        public static string GetColorString(SolidColorBrush dbColorInfo)
+        public static string GetColorString(SolidColorBrush scbColorInfo)
         {
             // The SolidColorBrush overload also compares by reference, against the m_scbColor_
             // instances rather than the DrawingBrush ones. A brush from one set never matches the
             // other.
-            if (ControlColorProperty.m_scbColor_GREEN == dbColorInfo)
+            if (ControlColorProperty.m_scbColor_GREEN == scbColorInfo)
             {
                 return "GREEN";
             }
-            else if (ControlColorProperty.m_scbColor_BLUE == dbColorInfo)
+            else if (ControlColorProperty.m_scbColor_BLUE == scbColorInfo)
             {
                 return "BLUE";
             }
-            else if (ControlColorProperty.m_scbColor_ORANGE == dbColorInfo)
+            else if (ControlColorProperty.m_scbColor_ORANGE == scbColorInfo)
             {
                 return "ORANGE";
             }
-            else if (ControlColorProperty.m_scbColor_PURPLE == dbColorInfo)
+            else if (ControlColorProperty.m_scbColor_PURPLE == scbColorInfo)
             {
                 return "PURPLE";
             }
-            else if (ControlColorProperty.m_scbColor_RED == dbColorInfo)
+            else if (ControlColorProperty.m_scbColor_RED == scbColorInfo)
             {
                 return "RED";
             }
-            else if (ControlColorProperty.m_scbColor_WHITE == dbColorInfo)
+            else if (ControlColorProperty.m_scbColor_WHITE == scbColorInfo)
             {
                 return "WHITE";
             }
-            else if (ControlColorProperty.m_scbColor_YELLOW == dbColorInfo)
+            else if (ControlColorProperty.m_scbColor_YELLOW == scbColorInfo)
             {
                 return "YELLOW";
             }
-            else if (ControlColorProperty.m_scbColor_OFF == dbColorInfo)
+            else if (ControlColorProperty.m_scbColor_OFF == scbColorInfo)
             {
                 return "OFF";
             }

@@ -61,13 +61,13 @@ namespace SiImpactEditor.ViewModels
             m_cMonoFader = FaderChannelMono;
 
             // Initialising the Control Move Buttons
-            m_cMoveLeft = new CButtonViewModel(eButtonColor.E_BUTTON_COLOR_BLUE, eButtonColor.E_BUTTON_COLOR_LTBLUE, "<", (UInt16)VirtualUserControlLib.Common.eHardSwitchID.E_VIRTUAL_BUTTON_VAILD) { SetFontSize = 25 };
+            m_cMoveLeft = new CButtonViewModel(eButtonColor.E_BUTTON_COLOR_BLUE, eButtonColor.E_BUTTON_COLOR_LTBLUE, "<", (UInt16)VirtualUserControlLib.Common.eHardSwitchID.E_VIRTUAL_BUTTON_VALID) { SetFontSize = 25 };
             // vUpdateCtrlMoveButtons disables Left at position 0 and Right at the mono position.
-            m_cMoveRight = new CButtonViewModel(eButtonColor.E_BUTTON_COLOR_BLUE, eButtonColor.E_BUTTON_COLOR_LTBLUE, ">", (UInt16)VirtualUserControlLib.Common.eHardSwitchID.E_VIRTUAL_BUTTON_VAILD) { SetFontSize = 25 };
+            m_cMoveRight = new CButtonViewModel(eButtonColor.E_BUTTON_COLOR_BLUE, eButtonColor.E_BUTTON_COLOR_LTBLUE, ">", (UInt16)VirtualUserControlLib.Common.eHardSwitchID.E_VIRTUAL_BUTTON_VALID) { SetFontSize = 25 };
             // ON and SOLO are created blank. They only show a channel's state after
             // vControlSectionApply assigns a strip's switches to them.
-            m_cControlON = new CButtonViewModel(eButtonColor.E_BUTTON_COLOR_OFF, eButtonColor.E_BUTTON_COLOR_DARK_RED, string.Empty, (UInt16)VirtualUserControlLib.Common.eHardSwitchID.E_VIRTUAL_BUTTON_VAILD);
-            m_cControlSOLO = new CButtonViewModel(eButtonColor.E_BUTTON_COLOR_DARK_YELLOW, eButtonColor.E_BUTTON_COLOR_LTBLUE, string.Empty, (UInt16)VirtualUserControlLib.Common.eHardSwitchID.E_VIRTUAL_BUTTON_VAILD);
+            m_cControlON = new CButtonViewModel(eButtonColor.E_BUTTON_COLOR_OFF, eButtonColor.E_BUTTON_COLOR_DARK_RED, string.Empty, (UInt16)VirtualUserControlLib.Common.eHardSwitchID.E_VIRTUAL_BUTTON_VALID);
+            m_cControlSOLO = new CButtonViewModel(eButtonColor.E_BUTTON_COLOR_DARK_YELLOW, eButtonColor.E_BUTTON_COLOR_LTBLUE, string.Empty, (UInt16)VirtualUserControlLib.Common.eHardSwitchID.E_VIRTUAL_BUTTON_VALID);
         }
         #endregion
 
@@ -138,10 +138,10 @@ namespace SiImpactEditor.ViewModels
         private void OnSelectFaderStrip(bool bMouseDown)
         {
             //update the actual value from fader strip
-            int nFaderStripCount = GetActualFaderStripValue();
+            int nFaderStrip = GetActualFaderStripValue();
 
             //event set for pointing to the respective fader channels to focus/show
-            CVirtualConsoleInterface.IStartComms.SendHardwareEvent(101 + nFaderStripCount, bMouseDown ? 1 : 0);
+            CVirtualConsoleInterface.IStartComms.SendHardwareEvent(101 + nFaderStrip, bMouseDown ? 1 : 0);
         }
 
         /// <summary>
@@ -153,21 +153,21 @@ namespace SiImpactEditor.ViewModels
         {
             // Strip positions pass through unchanged. Only the LR and mono positions are shifted
             // so they reach the hardware IDs past the layer strips.
-            int nFaderStripCount = m_nFaderIterator;
+            int nFaderStrip = m_nFaderIterator;
             // For example, with LayerFaderCount 16, LR position 16 becomes 32 and mono 17 becomes
             // 33. On Impact 2 with LayerFaderCount 24, the +8 shift gives the same 32 and 33.
             if (EConsoleType.E_CONSOLE_TYPE_SI_IMPACT_1 == CVirtualConsoleInterface.eConsoleType
-                && nFaderStripCount >= CVirtualConsoleInterface.LayerFaderCount)
-                nFaderStripCount += 16;
+                && nFaderStrip >= CVirtualConsoleInterface.LayerFaderCount)
+                nFaderStrip += 16;
 
             //update it for Console type SI IMPACT 2, to move to respective faders
             if (EConsoleType.E_CONSOLE_TYPE_SI_IMPACT_2 == CVirtualConsoleInterface.eConsoleType
-                && nFaderStripCount >= CVirtualConsoleInterface.LayerFaderCount)
-                nFaderStripCount += 8;
+                && nFaderStrip >= CVirtualConsoleInterface.LayerFaderCount)
+                nFaderStrip += 8;
 
             // OnSelectFaderStrip adds 101 to this to form the hardware event ID. For example,
             // strip 3 sends event 104.
-            return nFaderStripCount;
+            return nFaderStrip;
         }
 
         /// <summary>

@@ -81,57 +81,57 @@ namespace SiImpactEditor.ViewModels
             // Maps LCD index to strip index, reversed within each block. Keys 7..0 map to strips
             // 0..7 and keys 0x11..0x0a (17..10) to strips 8..15. Each later pair runs downward
             // from 0x13, 0x15 and so on up to 0x1f, so keys 31 and 30 map to strips 28 and 29.
-            int nInnerCount =     0x07;
-            int nOuterCount =     0x00;
+            int nLCDIndex =     0x07;
+            int nStripIndex =     0x00;
 
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 0
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 1
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 2
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 3
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 4
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 5
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 6
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 7
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 0
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 1
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 2
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 3
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 4
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 5
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 6
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 7
 
             // Keys 8 and 9 are never added. Dictionary.Add throws ArgumentException on a repeated
             // key, so the key blocks must stay disjoint when they are edited.
-            nInnerCount = 0x11;
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 8
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 9
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 10
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 11
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 12
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 13
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 14
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 15
+            nLCDIndex = 0x11;
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 8
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 9
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 10
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 11
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 12
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 13
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 14
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 15
 
-            nInnerCount = 0x13;
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 16
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 17
+            nLCDIndex = 0x13;
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 16
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 17
 
-            nInnerCount = 0x15;
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 18
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 19
+            nLCDIndex = 0x15;
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 18
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 19
 
-            nInnerCount = 0x17;
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 20
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 21
+            nLCDIndex = 0x17;
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 20
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 21
 
-            nInnerCount = 0x19;
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 22
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 23
+            nLCDIndex = 0x19;
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 22
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 23
 
-            nInnerCount = 0x1b;
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 24
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 25
+            nLCDIndex = 0x1b;
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 24
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 25
 
-            nInnerCount = 0x1d;
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 26
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 27
+            nLCDIndex = 0x1d;
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 26
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 27
 
-            nInnerCount = 0x1f;
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 28
-            m_FaderStripLCDString.Add(nInnerCount--, nOuterCount++);           // 29
+            nLCDIndex = 0x1f;
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 28
+            m_FaderStripLCDString.Add(nLCDIndex--, nStripIndex++);           // 29
 
         }
 
@@ -146,17 +146,17 @@ namespace SiImpactEditor.ViewModels
             FaderLists = new List<CFaderStripViewModel>();
             FaderLists.Clear();
 
-            Color colFirstStripColor;
+            Color colStripColor;
             // Strips alternate background and top-button image. Even indices get grey 0x575757 and
             // the light image, odd indices get 0x222222 and the dark image.
-            Color colSecondStripColor = Color.FromRgb(0x57, 0x57, 0x57);
-            Color colThirdStripColor = Color.FromRgb(0x22, 0x22, 0x22);
+            Color colEvenStripColor = Color.FromRgb(0x57, 0x57, 0x57);
+            Color colOddStripColor = Color.FromRgb(0x22, 0x22, 0x22);
 
             
 
             for (nCount = 0; nCount < CVirtualConsoleInterface.LayerFaderCount; nCount++)
             {
-                colFirstStripColor = (nCount % 2 == 0) ? colSecondStripColor : colThirdStripColor;
+                colStripColor = (nCount % 2 == 0) ? colEvenStripColor : colOddStripColor;
 
                 imgFaderButtonImage = nCount % 2 == 0 ? ControlColorProperty.m_imgFaderTopLight : ControlColorProperty.m_imgFaderTopDark;   
 
@@ -174,7 +174,7 @@ namespace SiImpactEditor.ViewModels
                                         ControlColorProperty.m_stfad_style,
                                         ControlColorProperty.m_dbfad_OFF,
                                         ControlColorProperty.m_dseGlo_OFF,
-                                        new SolidColorBrush(colFirstStripColor),null,null,ControlColorProperty.m_imgFaderCap,imgFaderButtonImage);
+                                        new SolidColorBrush(colStripColor),null,null,ControlColorProperty.m_imgFaderCap,imgFaderButtonImage);
                 // Only the last 14 strips show the GEQ label. With 30 faders that is indices 16 to
                 // 29. With fewer than 14 faders the threshold goes negative and every strip gets
                 // the label.
@@ -481,7 +481,7 @@ namespace SiImpactEditor.ViewModels
                     // number above the LED count throws, and nothing here catches it. The result
                     // is true when the segment's fill differs from the default fill, meaning it is
                     // lit.
-                    bEncoderSegment = (cFader.ChannelFaderRotary.DefaultLEDFill == cFader.ChannelFaderRotary.RotaryLED[nEncoderSegment - 1].LEDFillColor) ? false : true;
+                    bEncoderSegment = cFader.ChannelFaderRotary.DefaultLEDFill != cFader.ChannelFaderRotary.RotaryLED[nEncoderSegment - 1].LEDFillColor;
                     break;
                 }
             }

@@ -64,13 +64,13 @@ namespace SiImpactEditor.ViewModels
             m_cFaderMeter = new CFaderMetersViewModel();
            
             //Set the gradient colors for the rotary.
-            Color scbRotaryStartColor = Color.FromRgb(229, 228, 226); 
+            Color colRotaryStartColor = Color.FromRgb(229, 228, 226); 
             // Same grey pair used for the touch-screen rotary knob, so the fader encoders and that
             // knob look alike; change both together.
-            Color scbRotaryEndColor = Color.FromRgb(115, 111, 110);
+            Color colRotaryEndColor = Color.FromRgb(115, 111, 110);
        
             // Passed start first, then end, so the gradient runs from light to dark.
-            this.ChannelFaderRotary.vSetEncoderGradient(scbRotaryStartColor, scbRotaryEndColor);
+            this.ChannelFaderRotary.vSetEncoderGradient(colRotaryStartColor, colRotaryEndColor);
         }
 
         #region public properties ...

@@ -253,7 +253,7 @@ namespace SiImpactEditor.ViewModels
             get { return m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_GT_DEPTH]; }
         }
 
-        public CRotaryEncoderViewModel GateThreshHold
+        public CRotaryEncoderViewModel GateThreshold
         {
             get { return m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_GT_THRESH]; }
         }

@@ -140,8 +140,8 @@ namespace SiImpactEditor.ViewModels
                                        "STORE",
                                        (int)eHardWareSurfaceControlTags.Store);
 
-            Color scbRotaryStartColor = Color.FromRgb(229, 228, 226);
-            Color scbRotaryEndColor = Color.FromRgb(115, 111, 110);
+            Color colRotaryStartColor = Color.FromRgb(229, 228, 226);
+            Color colRotaryEndColor = Color.FromRgb(115, 111, 110);
             // Each label and tag pair must use the same tag as the surface button built above,
             // because vUpdateTouchScreenControls and GetTouchScreenSwitchesLed match buttons by
             // tag.
@@ -164,8 +164,8 @@ namespace SiImpactEditor.ViewModels
                                          (int)eHardWareSurfaceControlTags.Nav,
                                          null, 
                                          null, 
-                                         scbRotaryEndColor, 
-                                         scbRotaryStartColor);
+                                         colRotaryEndColor, 
+                                         colRotaryStartColor);
 
             // The Lex encoders start hidden, and their adjusters stay unchanged until a Lex button
             // state update calls vEnableRotaryAdjuster.
@@ -209,25 +209,25 @@ namespace SiImpactEditor.ViewModels
             m_cTouchWindow.TouchScreenCUEList.RaiseOnMouseButtonEvnt += new EventHandler(m_cEventHandler.OnMouseBtnEvent);
             m_cTouchWindow.TouchScreenNEXT.RaiseOnMouseButtonEvnt += new EventHandler(m_cEventHandler.OnMouseBtnEvent);
             m_cTouchWindow.TouchScreenSTORE.RaiseOnMouseButtonEvnt += new EventHandler(m_cEventHandler.OnMouseBtnEvent);
-            m_cTouchWindow.ToucScreenRECALL.RaiseOnMouseButtonEvnt += new EventHandler(m_cEventHandler.OnMouseBtnEvent);
+            m_cTouchWindow.TouchScreenRECALL.RaiseOnMouseButtonEvnt += new EventHandler(m_cEventHandler.OnMouseBtnEvent);
             m_cTouchWindow.TouchScreenMENU.RaiseOnMouseButtonEvnt += new EventHandler(m_cEventHandler.OnMouseBtnEvent);
             m_cTouchWindow.TouchScreenApply.RaiseOnMouseButtonEvnt += new EventHandler(m_cEventHandler.OnMouseBtnEvent);
             // All five knobs share the same three handlers, which tell them apart through
             // IsTouchScreenAdjuster and RotaryAdjusterTag.
             m_cTouchWindow.RotaryKnob.RaiseRotaryAdjusterDoubleClickEvent+= new EventHandler(OnRotaryAdjusterDoubleClickEvnt);
-            m_cTouchWindow.RotaryKnob.RaiseRotaryMouseDownUPEvent += new EventHandler(OnRotaryAjusterMouseDownUpEvnt);
+            m_cTouchWindow.RotaryKnob.RaiseRotaryMouseDownUPEvent += new EventHandler(OnRotaryAdjusterMouseDownUpEvnt);
             m_cTouchWindow.RotaryKnob.RaiseRotaryMouseMoveEvent+= new EventHandler(OnRotaryAdjusterMouseMoveEvnt);
             m_cTouchWindow.AdjusterLEX1.RaiseRotaryAdjusterDoubleClickEvent += new EventHandler(OnRotaryAdjusterDoubleClickEvnt);
-            m_cTouchWindow.AdjusterLEX1.RaiseRotaryMouseDownUPEvent += new EventHandler(OnRotaryAjusterMouseDownUpEvnt);
+            m_cTouchWindow.AdjusterLEX1.RaiseRotaryMouseDownUPEvent += new EventHandler(OnRotaryAdjusterMouseDownUpEvnt);
             m_cTouchWindow.AdjusterLEX1.RaiseRotaryMouseMoveEvent += new EventHandler(OnRotaryAdjusterMouseMoveEvnt);
             m_cTouchWindow.AdjusterLEX2.RaiseRotaryAdjusterDoubleClickEvent += new EventHandler(OnRotaryAdjusterDoubleClickEvnt);
-            m_cTouchWindow.AdjusterLEX2.RaiseRotaryMouseDownUPEvent += new EventHandler(OnRotaryAjusterMouseDownUpEvnt);
+            m_cTouchWindow.AdjusterLEX2.RaiseRotaryMouseDownUPEvent += new EventHandler(OnRotaryAdjusterMouseDownUpEvnt);
             m_cTouchWindow.AdjusterLEX2.RaiseRotaryMouseMoveEvent += new EventHandler(OnRotaryAdjusterMouseMoveEvnt);
             m_cTouchWindow.AdjusterLEX3.RaiseRotaryAdjusterDoubleClickEvent += new EventHandler(OnRotaryAdjusterDoubleClickEvnt);
-            m_cTouchWindow.AdjusterLEX3.RaiseRotaryMouseDownUPEvent += new EventHandler(OnRotaryAjusterMouseDownUpEvnt);
+            m_cTouchWindow.AdjusterLEX3.RaiseRotaryMouseDownUPEvent += new EventHandler(OnRotaryAdjusterMouseDownUpEvnt);
             m_cTouchWindow.AdjusterLEX3.RaiseRotaryMouseMoveEvent += new EventHandler(OnRotaryAdjusterMouseMoveEvnt);
             m_cTouchWindow.AdjusterLEX4.RaiseRotaryAdjusterDoubleClickEvent += new EventHandler(OnRotaryAdjusterDoubleClickEvnt);
-            m_cTouchWindow.AdjusterLEX4.RaiseRotaryMouseDownUPEvent += new EventHandler(OnRotaryAjusterMouseDownUpEvnt);
+            m_cTouchWindow.AdjusterLEX4.RaiseRotaryMouseDownUPEvent += new EventHandler(OnRotaryAdjusterMouseDownUpEvnt);
             m_cTouchWindow.AdjusterLEX4.RaiseRotaryMouseMoveEvent += new EventHandler(OnRotaryAdjusterMouseMoveEvnt);
             m_cTouchWindow.RaiseTouchControlEvent += new EventHandler(OnWinFormHostKeyEvnt);
             m_cTouchWindow.RaiseTextInputEvent += new EventHandler(OnWinFormHostTextEvnt);
@@ -320,9 +320,9 @@ namespace SiImpactEditor.ViewModels
                 StoreList.vUpdateElement(nColorIndex);
                 CVirtualConsoleInterface.MainWindow.IsRibbonStoreEnabled = StoreList.IsBtnEnable;
             }
-            else if (nControlID == TouchScreenWnd.ToucScreenRECALL.ButtonTag)
+            else if (nControlID == TouchScreenWnd.TouchScreenRECALL.ButtonTag)
             {
-                TouchScreenWnd.ToucScreenRECALL.vUpdateElement(nColorIndex);
+                TouchScreenWnd.TouchScreenRECALL.vUpdateElement(nColorIndex);
                 RecallBtn.vUpdateElement(nColorIndex);
                 CVirtualConsoleInterface.MainWindow.IsRibbonRecallEnabled = RecallBtn.IsBtnEnable;
             }
@@ -464,7 +464,7 @@ namespace SiImpactEditor.ViewModels
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        public void OnRotaryAjusterMouseDownUpEvnt(object sender, EventArgs e)
+        public void OnRotaryAdjusterMouseDownUpEvnt(object sender, EventArgs e)
         {
             try
             {

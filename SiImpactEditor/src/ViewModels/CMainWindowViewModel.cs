@@ -468,17 +468,17 @@ namespace SiImpactEditor.ViewModels
       public void vMainWindowClosing(object sender, CancelEventArgs args)
       {
          // Defaults to Yes so the close goes ahead without a prompt when no console is invoked.
-         MessageBoxResult bSaveSF = MessageBoxResult.Yes;
+         MessageBoxResult eSaveShow = MessageBoxResult.Yes;
 
          Window thisWindow = GetView() as Window;
 
          if (CVirtualConsoleInterface.IsConsoleInvoked == true)
          {
-            bSaveSF = CResolvePlatformGUI.iGUI.SCMessageBox(thisWindow, "Do you want to save changes to your show?",
+            eSaveShow = CResolvePlatformGUI.iGUI.SCMessageBox(thisWindow, "Do you want to save changes to your show?",
                     "Si Offline Performer", MessageBoxButton.YesNoCancel, MessageBoxImage.Question,
                     MessageBoxResult.Yes, string.Empty);
 
-            if (MessageBoxResult.Yes == bSaveSF)
+            if (MessageBoxResult.Yes == eSaveShow)
             {
                // Save current show..
                string strResult = StringCheckForDBError(CVirtualConsoleInterface.IStartComms.ExportShow(""));
@@ -490,7 +490,7 @@ namespace SiImpactEditor.ViewModels
                   return;
                }
             }
-            else if (MessageBoxResult.Cancel == bSaveSF)
+            else if (MessageBoxResult.Cancel == eSaveShow)
             {
                // Cancel keeps the window open, and no settings are written.
                args.Cancel = true;

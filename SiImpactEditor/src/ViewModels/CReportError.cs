@@ -63,7 +63,7 @@ namespace SiImpactEditor.ViewModels
 
 
         /// <summary>
-        /// Troll Method to Report Errors.
+        /// Method to Report Errors.
         /// </summary>
         /// <param name="exInfo">Exception Information</param>
         public void vReportError(Exception exInfo)
@@ -72,7 +72,7 @@ namespace SiImpactEditor.ViewModels
             {
                 // Only the exception message is shown, with the current directory and the working
                 // set in bytes. Each call shows the same window again.
-                m_cCrashReport.vDisplayExceptioInfo(exInfo.Message, Environment.CurrentDirectory.ToString(CultureInfo.CurrentCulture), Environment.WorkingSet.ToString(CultureInfo.CurrentCulture));
+                m_cCrashReport.vDisplayExceptionInfo(exInfo.Message, Environment.CurrentDirectory.ToString(CultureInfo.CurrentCulture), Environment.WorkingSet.ToString(CultureInfo.CurrentCulture));
                 m_cCrashReport.CrashReportWnd.Show();
             }
         }

@@ -177,10 +177,10 @@ namespace SiImpactEditor.ViewModels
             if (true == CheckWidgetBounds(nControlID, EWidgetBounds.FADER))
             {
                 // The data is 1024 plus the requested position. For example, Value 200 sends 1226.
-                int nDummyFaderID = 1024;
-                int eSliderID = nDummyFaderID + ExecuteEventArgs.Value;
+                int nFaderDataOffset = 1024;
+                int nFaderSendData = nFaderDataOffset + ExecuteEventArgs.Value;
 
-                vSendHardwareEvent(nControlID, eSliderID);
+                vSendHardwareEvent(nControlID, nFaderSendData);
 
                 // The response ID is derived from the control ID. For example, control 40 gives
                 // 300 + 7 = 307.

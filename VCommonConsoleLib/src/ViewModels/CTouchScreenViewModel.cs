@@ -110,7 +110,7 @@ namespace VCommonConsoleLib.ViewModels
         public CButtonViewModel TouchScreenCUEList => m_cCueListButton;
         public CButtonViewModel TouchScreenSTORE => m_cStoreButton;
         public CButtonViewModel TouchScreenNEXT => m_cNextButton;
-        public CButtonViewModel ToucScreenRECALL => m_cRecallButton;
+        public CButtonViewModel TouchScreenRECALL => m_cRecallButton;
         public CButtonViewModel LexButton => m_cLexButton;
         public CButtonViewModel Tap1Button => m_cTap1Button;
         public CButtonViewModel Tap2Button => m_cTap2Button;

@@ -83,6 +83,6 @@ namespace VirtualUserControlLib.Common
     public enum eHardSwitchID
     {
         /// <summary>Tag of a purely virtual button (no console control).</summary>
-        E_VIRTUAL_BUTTON_VAILD = 65535
+        E_VIRTUAL_BUTTON_VALID = 65535
     }
 }

@@ -58,7 +58,7 @@ namespace VirtualUserControlLib.ViewModels
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("AssemblyInfo"));
         }
 
-        public void vDisplayExceptioInfo(string strMessage, string strCurrentDirectory, string strWorkingSet)
+        public void vDisplayExceptionInfo(string strMessage, string strCurrentDirectory, string strWorkingSet)
         {
             m_strExceptionInfo = "Message: " + strMessage + Environment.NewLine +
                                  "Current directory: " + strCurrentDirectory + Environment.NewLine +
