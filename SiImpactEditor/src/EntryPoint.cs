@@ -26,10 +26,9 @@ namespace SiImpactEditor
         /// <param name="args">string array passed to from main</param>
         private static bool ParseCmdArgs(string[] args)
         {
-            System.Int32 lNumArgs = args.GetLength(0);
             // Only a single argument equal to /DEBUG, in any letter case, is accepted; any other
             // argument list returns false, and Main then exits without starting the application.
-            if((1 == lNumArgs) && (0 == args[0].ToUpper().CompareTo("/DEBUG")))
+            if((1 == args.Length) && (0 == args[0].ToUpper().CompareTo("/DEBUG")))
             {
                 // The assignment sets the shared test harness flag and also supplies the true
                 // return value.
@@ -83,7 +82,7 @@ namespace SiImpactEditor
             }
             catch (Exception e)
             {
-                 MessageBox.Show(e.Message.ToString());
+                 MessageBox.Show(e.Message);
 
                  mOfflineEditorApp.ReleaseMutex();
             }

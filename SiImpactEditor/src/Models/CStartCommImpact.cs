@@ -126,9 +126,8 @@ namespace SiImpactEditor.Models
         /// </summary>
         public void SendStringInner(string strObjectName, string strInnerObjectName, int nDestSV, string strNewValue)
         {
-            bool bSendStringInner = false;
             try {
-                bSendStringInner = CImpactNativeMethods.SendStringInner(strObjectName, strInnerObjectName, nDestSV, strNewValue);
+                CImpactNativeMethods.SendStringInner(strObjectName, strInnerObjectName, nDestSV, strNewValue);
             }
             catch(Exception ex) {
                 CVirtualConsoleInterface.MainWindow.ReportError.vReportError(ex);
@@ -141,9 +140,8 @@ namespace SiImpactEditor.Models
         /// </summary>
         public void SendUWordInner(string strObjectName, string strInnerObjectName, int nDestSV, ushort nNewValue, uint nExtendedValue)
         {
-            bool bSendUWordInner = false;
             try {
-                bSendUWordInner = CImpactNativeMethods.SendUWordInner(strObjectName, strInnerObjectName, nDestSV, nNewValue, nExtendedValue);
+                CImpactNativeMethods.SendUWordInner(strObjectName, strInnerObjectName, nDestSV, nNewValue, nExtendedValue);
             }
             catch (Exception ex) {
                 CVirtualConsoleInterface.MainWindow.ReportError.vReportError(ex);

@@ -92,7 +92,7 @@ namespace SiImpactEditor.ViewModels
                     nIndex <= (int)EFaderSwitchIndex.E_FADER_INPUT_GEQ_HI; nIndex++)
                 {
                     EFaderSwitchIndex eIndex = (EFaderSwitchIndex)nIndex;
-                    if (nControlID == m_FaderLayerSwitch[(EFaderSwitchIndex)nIndex].ButtonTag)
+                    if (nControlID == m_FaderLayerSwitch[eIndex].ButtonTag)
                     {
                         m_FaderLayerSwitch[eIndex].vUpdateElement(nColorIndex);
                         // The first button whose tag matches wins, so a duplicate tag would never

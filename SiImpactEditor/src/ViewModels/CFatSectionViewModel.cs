@@ -88,10 +88,6 @@ namespace SiImpactEditor.ViewModels
         {
             m_RotaryEncoder = new Dictionary<EFatSectEncoder, CRotaryEncoderViewModel>();
 
-            Color cEncoderLEDFillColor = new Color();
-            Color EncoderLEDStrokeColor = new Color();
-            cEncoderLEDFillColor = Color.FromRgb(0xE5, 0xE4, 0xE2);
-            EncoderLEDStrokeColor = Color.FromRgb(0x73, 0x6F, 0x6E);            
             // The constructor argument is the encoder tag that incoming control IDs are compared
             // with. Tags 0 to 26 are each used once. A duplicate tag would leave the later encoder
             // unreachable, because the search loops stop at the first match.

@@ -55,9 +55,9 @@ namespace SiImpactEditor.ViewModels
             CVirtualConsoleInterface.IStartComms.SendUWordInner(CIOModuleCommonData.m_strSiModuleDatabaseEditingAPISurfaceTagName, CVirtualConsoleInterface.SiPhysDevTagNames[0], 5, 0, 0);
 
             // State 9 is set before state 5 requests the card table initialization.
-            CVirtualConsoleInterface.IStartComms.SetValue(CIOModuleCommonData.m_strSiModuleDatabaseEditingAPISurfaceTagName, (ushort)9, (byte)1);
+            CVirtualConsoleInterface.IStartComms.SetValue(CIOModuleCommonData.m_strSiModuleDatabaseEditingAPISurfaceTagName, 9, (byte)1);
             //Request for initialization of card tables.
-            CVirtualConsoleInterface.IStartComms.SetValue(CIOModuleCommonData.m_strSiModuleDatabaseEditingAPISurfaceTagName, (ushort)5, (byte)1);
+            CVirtualConsoleInterface.IStartComms.SetValue(CIOModuleCommonData.m_strSiModuleDatabaseEditingAPISurfaceTagName, 5, (byte)1);
         }
         
         #endregion CONSTRUCTORS
@@ -139,7 +139,7 @@ namespace SiImpactEditor.ViewModels
         private static void vUpdateMirrors(object sender, EventArgs args)
         {
             // The sleep blocks the thread that raised the event for 100 ms on every mirror update.
-            CVirtualConsoleInterface.IStartComms.SetValue(CIOModuleCommonData.m_strSiModuleDatabaseEditingAPISurfaceTagName, (ushort)8, (byte)1);
+            CVirtualConsoleInterface.IStartComms.SetValue(CIOModuleCommonData.m_strSiModuleDatabaseEditingAPISurfaceTagName, 8, (byte)1);
             Thread.Sleep(100);
         }
 

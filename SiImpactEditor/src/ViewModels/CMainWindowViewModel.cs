@@ -89,7 +89,7 @@ namespace SiImpactEditor.ViewModels
 
          // Test harness visibility is fixed here from the static flag; nothing shown sets it
          // again.
-         IsDebugVisible = CVirtualControlCommonData.bEnableTestHarnessWindow ? Visibility.Visible : Visibility.Hidden; ;
+         IsDebugVisible = CVirtualControlCommonData.bEnableTestHarnessWindow ? Visibility.Visible : Visibility.Hidden;
          m_cTestHarnessWnd = null;
 
          // Must run before any handler calls CVirtualConsoleInterface.MainWindow.ReportError. The
@@ -520,7 +520,7 @@ namespace SiImpactEditor.ViewModels
          Properties.Settings.Default.Save();
 
          // Set Exit code for the process
-         Environment.SetEnvironmentVariable("VExitCode", 0.ToString(), EnvironmentVariableTarget.User);
+         Environment.SetEnvironmentVariable("VExitCode", "0", EnvironmentVariableTarget.User);
          // Explicit shutdown, so the app ends whatever its ShutdownMode is.
          Application.Current.Shutdown();
       }

@@ -36,7 +36,7 @@ namespace SiImpactEditor.ViewModels
             {
                 m_cCrashReport.vSetCrashReportAssembly(Environment.OSVersion.VersionString,
                                                        Environment.Version.ToString(),
-                                                       Environment.SystemDirectory.ToString(CultureInfo.CurrentCulture),
+                                                       Environment.SystemDirectory,
                                                        EventLogger.AssemblyCompany,
                                                        EventLogger.AssemblyProduct,
                                                        EventLogger.AssemblyVersion);
@@ -58,7 +58,7 @@ namespace SiImpactEditor.ViewModels
             // The flag is cleared first so no more hardware events are sent. At least one handler
             // must be subscribed before the window closes, and handlers receive a null sender and
             // null args.
-            RaiseCrashCloseEvnt(null, (CancelEventArgs)null);
+            RaiseCrashCloseEvnt(null, null);
         }
 
 
@@ -72,7 +72,7 @@ namespace SiImpactEditor.ViewModels
             {
                 // Only the exception message is shown, with the current directory and the working
                 // set in bytes. Each call shows the same window again.
-                m_cCrashReport.vDisplayExceptionInfo(exInfo.Message, Environment.CurrentDirectory.ToString(CultureInfo.CurrentCulture), Environment.WorkingSet.ToString(CultureInfo.CurrentCulture));
+                m_cCrashReport.vDisplayExceptionInfo(exInfo.Message, Environment.CurrentDirectory, Environment.WorkingSet.ToString(CultureInfo.CurrentCulture));
                 m_cCrashReport.CrashReportWnd.Show();
             }
         }
