@@ -5,6 +5,7 @@ using System.Windows.Media;
 using SiImpactEditor.TestHarness;
 using System.Collections.Generic;
 using SiImpactEditor.Common;
+using nsVirtualApiGc;
 
 namespace SiImpactEditor.ViewModels
 {
@@ -15,7 +16,7 @@ namespace SiImpactEditor.ViewModels
         public CAltSwitchViewModel()
         {
             // The ALT button is fixed to tag 220, so only control id 220 updates or reads it.
-            m_cAltSwitch = new CButtonViewModel(eButtonColor.BUTTONCOLOR_WHITE, eButtonColor.BUTTONCOLOR_OFF, "ALT", 220);
+            m_cAltSwitch = new CButtonViewModel(eButtonColor.BUTTONCOLOR_WHITE, eButtonColor.BUTTONCOLOR_OFF, "ALT", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_ALT_FUNCTION);
             // The font is enlarged to 30 for the ALT label.
             m_cAltSwitch.SetFontSize = 30;
         }

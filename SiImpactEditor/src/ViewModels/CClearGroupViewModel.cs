@@ -8,6 +8,7 @@ using SiImpactEditor.Models;
 using VirtualUserControlLib.Common;
 using SiImpactEditor.Common;
 using SiImpactEditor.TestHarness;
+using nsVirtualApiGc;
 
 
 namespace SiImpactEditor.ViewModels
@@ -37,10 +38,10 @@ namespace SiImpactEditor.ViewModels
             // Button initialization for CLEAR section.
             m_cClearBtnGroup = new CButtonViewModel[m_nSOLOCLRBtnCount];
 
-            // The trailing number is the control ID passed to the constructor: 222 for CLR, 221
+            // The last argument is the control ID passed to the constructor: 222 for CLR, 221
             // for SOLO CLR.
-            m_cClearBtnGroup[0] = new CButtonViewModel(eButtonColor.RED_COLOR, eButtonColor.DAR_GREEN_COLOR, "CLR", 222);
-            m_cClearBtnGroup[1] = new CButtonViewModel(eButtonColor.ORANGE_COLOR, eButtonColor.DAR_GREEN_COLOR, "SOLO CLR", 221);
+            m_cClearBtnGroup[0] = new CButtonViewModel(eButtonColor.RED_COLOR, eButtonColor.DAR_GREEN_COLOR, "CLR", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_CLEAR);
+            m_cClearBtnGroup[1] = new CButtonViewModel(eButtonColor.ORANGE_COLOR, eButtonColor.DAR_GREEN_COLOR, "SOLO CLR", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_CLEAR_SOLO);
 
             // Must run after both buttons are created, since it sets the font on each.
             vSetSwitchFontSize();

@@ -8,6 +8,7 @@ using VirtualUserControlLib.ViewModels;
 using SiImpactEditor.Models;
 using SiImpactEditor.Common;
 using SiImpactEditor.Event_Handlers;
+using nsVirtualApiGc;
 #endregion
 
 namespace SiImpactEditor.ViewModels
@@ -141,7 +142,7 @@ namespace SiImpactEditor.ViewModels
             int nFaderStrip = GetActualFaderStripValue();
 
             //event set for pointing to the respective fader channels to focus/show
-            CVirtualConsoleInterface.IStartComms.SendHardwareEvent(101 + nFaderStrip, bMouseDown ? 1 : 0);
+            CVirtualConsoleInterface.IStartComms.SendHardwareEvent((int)EGcControlID.E_GC_CONTROL_ID_SWITCH_SEL_FIRST + nFaderStrip, bMouseDown ? 1 : 0);
         }
 
         /// <summary>

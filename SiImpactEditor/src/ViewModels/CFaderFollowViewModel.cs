@@ -8,6 +8,7 @@ using VirtualUserControlLib.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.Windows.Media;
+using nsVirtualApiGc;
 
 namespace SiImpactEditor.ViewModels
 {
@@ -53,7 +54,7 @@ namespace SiImpactEditor.ViewModels
         {
             // Tags are given out one per button in array order: index 0 gets 183, index 13 gets
             // 196, index 21 gets 204.
-            int nButtonTag = 183;
+            int nButtonTag = (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_FOLLOW_BUS_01;
             for (int nIndex = 0; nIndex <= this.m_cFaderFollowBtn.GetUpperBound(0); nIndex++)
             {
                 // Indexes 0 to 13 are bus buttons and light with the follow colour.

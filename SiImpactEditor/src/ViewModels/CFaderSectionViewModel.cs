@@ -5,6 +5,7 @@ using VirtualUserControlLib.Common;
 using SiImpactEditor.TestHarness;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
+using nsVirtualApiGc;
 
 namespace SiImpactEditor.ViewModels
 {
@@ -166,10 +167,10 @@ namespace SiImpactEditor.ViewModels
                 // "FaderStrip1".
                 CFaderStripViewModel cFaderStripSection = new
                    CFaderStripViewModel("FaderStrip" + (nCount + 1),
-                                        33 + nCount,
-                                        67 + nCount,
-                                        101 + nCount,
-                                        135 + nCount,
+                                        (int)EGcControlID.E_GC_CONTROL_ID_FADER_FIRST + nCount,
+                                        (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_FIRST + nCount,
+                                        (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_SEL_FIRST + nCount,
+                                        (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_SOLO_FIRST + nCount,
                                         nCount, nCount + 1,
                                         ControlColorProperty.m_stfad_style,
                                         ControlColorProperty.m_dbfad_OFF,
@@ -178,7 +179,7 @@ namespace SiImpactEditor.ViewModels
                 // Only the last 14 strips show the GEQ label. With 30 faders that is indices 16 to
                 // 29. With fewer than 14 faders the threshold goes negative and every strip gets
                 // the label.
-                if (nCount >= CVirtualConsoleInterface.LayerFaderCount - 14)
+                if (nCount >= CVirtualConsoleInterface.LayerFaderCount - CVirtualControlCommonData.nGEQ_Bands)
                 {
                     cFaderStripSection.vEnableFaderGEQLabel();
                 }

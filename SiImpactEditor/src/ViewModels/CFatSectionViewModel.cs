@@ -16,6 +16,7 @@ namespace SiImpactEditor.ViewModels
     using SiImpactEditor.Event_Handlers;
     using SiImpactEditor.Models;
     using SiImpactEditor.TestHarness;
+    using nsVirtualApiGc;
     
     /// <summary>
     /// View model for one channel's processing strip. It holds 27 rotary encoders, 8 switches, 5
@@ -91,35 +92,35 @@ namespace SiImpactEditor.ViewModels
             // The constructor argument is the encoder tag that incoming control IDs are compared
             // with. Tags 0 to 26 are each used once. A duplicate tag would leave the later encoder
             // unreachable, because the search loops stop at the first match.
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_IN_GAIN] = new CRotaryEncoderViewModel(0);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_IN_HPF_FREQ] = new CRotaryEncoderViewModel(1);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_GT_ATTACK] = new CRotaryEncoderViewModel(2);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_GT_RELEASE] = new CRotaryEncoderViewModel(3);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_GT_DEPTH] = new CRotaryEncoderViewModel(4);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_GT_THRESH] = new CRotaryEncoderViewModel(5);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_GT_SCLPF_FREQ] = new CRotaryEncoderViewModel(6);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_GT_SCHPF_FREQ] = new CRotaryEncoderViewModel(7);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_CP_ATTACK] = new CRotaryEncoderViewModel(8);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_CP_RELEASE] = new CRotaryEncoderViewModel(9);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_CP_GAIN] = new CRotaryEncoderViewModel(10);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_CP_THRESH] = new CRotaryEncoderViewModel(11);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_CP_RATIO] = new CRotaryEncoderViewModel(12);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_EQ_HF_GAIN] = new CRotaryEncoderViewModel(13);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_EQ_HF_FREQ] = new CRotaryEncoderViewModel(14);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_EQ_HIMID_GAIN] = new CRotaryEncoderViewModel(16);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_EQ_HIMID_FREQ] = new CRotaryEncoderViewModel(17);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_EQ_HIMID_Q] = new CRotaryEncoderViewModel(18);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_EQ_LOMID_GAIN] = new CRotaryEncoderViewModel(19);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_EQ_LOMID_FREQ] = new CRotaryEncoderViewModel(20);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_EQ_LOMID_Q] = new CRotaryEncoderViewModel(21);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_EQ_LF_GAIN] = new CRotaryEncoderViewModel(22);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_EQ_LF_FREQ] = new CRotaryEncoderViewModel(23);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_OUT_DELAY] = new CRotaryEncoderViewModel(25);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_OUT_PAN] = new CRotaryEncoderViewModel(26);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_IN_GAIN] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_FIRST);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_IN_HPF_FREQ] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_IN_HPF);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_GT_ATTACK] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_GATE_ATTACK);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_GT_RELEASE] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_GATE_RELEASE);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_GT_DEPTH] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_GATE_DEPTH);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_GT_THRESH] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_GATE_THRESHOLD);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_GT_SCLPF_FREQ] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_GATE_SC_LPF);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_GT_SCHPF_FREQ] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_GATE_SC_HPF);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_CP_ATTACK] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_COMP_ATTACK);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_CP_RELEASE] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_COMP_RELEASE);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_CP_GAIN] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_COMP_GAIN);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_CP_THRESH] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_COMP_THRESHOLD);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_CP_RATIO] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_COMP_RATIO);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_EQ_HF_GAIN] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_EQ_HF_GAIN);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_EQ_HF_FREQ] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_EQ_HF_FREQ);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_EQ_HIMID_GAIN] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_EQ_HI_MID_GAIN);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_EQ_HIMID_FREQ] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_EQ_HI_MID_FREQ);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_EQ_HIMID_Q] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_EQ_HI_MID_Q);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_EQ_LOMID_GAIN] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_EQ_LO_MID_GAIN);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_EQ_LOMID_FREQ] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_EQ_LO_MID_FREQ);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_EQ_LOMID_Q] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_EQ_LO_MID_Q);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_EQ_LF_GAIN] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_EQ_LF_GAIN);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_EQ_LF_FREQ] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_EQ_LF_FREQ);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_OUT_DELAY] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_DELAY);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_OUT_PAN] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_PAN);
             // The shelf Q knobs are added last but keep tags 15 and 24, which fall between the EQ
             // HF and LF groups.
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_EQ_S_HF_Q] = new CRotaryEncoderViewModel(15);
-            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_EQ_S_LF_Q] = new CRotaryEncoderViewModel(24);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_EQ_S_HF_Q] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_EQ_HF_Q);
+            m_RotaryEncoder[EFatSectEncoder.FAT_CH_DS_EQ_S_LF_Q] = new CRotaryEncoderViewModel((int)EGcControlID.E_GC_CONTROL_ID_ENCODER_EQ_LF_Q);
             
             // Only the four EQ gain knobs and the pan knob have a centre LED. Reading any other
             // key from this dictionary throws.
@@ -140,28 +141,28 @@ namespace SiImpactEditor.ViewModels
             m_FatChannelSwitch = new Dictionary<EFatSectSwitchIndex, CButtonViewModel>();
             m_FatChannelSwitch[EFatSectSwitchIndex.SWITCH_A] = new CButtonViewModel
                                                                         (eButtonColor.BUTTON_COLOR_GRAY,
-                                                                        eButtonColor.BUTTON_COLOR_CREAM, "48V", 205);
+                                                                        eButtonColor.BUTTON_COLOR_CREAM, "48V", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_FAT_CHANNEL_48V);
             m_FatChannelSwitch[EFatSectSwitchIndex.SWITCH_B] = new CButtonViewModel
                                                                         (eButtonColor.BUTTON_COLOR_MARON,
-                                                                        eButtonColor.BUTTON_COLOR_CREAM, "Ø", 206);
+                                                                        eButtonColor.BUTTON_COLOR_CREAM, "Ø", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_FAT_CHANNEL_PHASE);
             m_FatChannelSwitch[EFatSectSwitchIndex.SWITCH_C] = new CButtonViewModel
                                                                         (eButtonColor.BUTTON_COLOR_YELLOW,
-                                                                        eButtonColor.BUTTON_COLOR_CREAM, "HPF", 207);
+                                                                        eButtonColor.BUTTON_COLOR_CREAM, "HPF", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_FAT_CHANNEL_FILTERS);
             m_FatChannelSwitch[EFatSectSwitchIndex.SWITCH_D] = new CButtonViewModel
                                                                         (eButtonColor.BUTTON_COLOR_GREEN,
-                                                                        eButtonColor.BUTTON_COLOR_CREAM, "GATE", 208);
+                                                                        eButtonColor.BUTTON_COLOR_CREAM, "GATE", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_FAT_CHANNEL_GATE);
             m_FatChannelSwitch[EFatSectSwitchIndex.SWITCH_E] = new CButtonViewModel
                                                                         (eButtonColor.BUTTON_COLOR_GREEN,
-                                                                        eButtonColor.BUTTON_COLOR_CREAM, "COMP", 209);
+                                                                        eButtonColor.BUTTON_COLOR_CREAM, "COMP", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_FAT_CHANNEL_COMPRESSOR);
             m_FatChannelSwitch[EFatSectSwitchIndex.SWITCH_F] = new CButtonViewModel
                                                                         (eButtonColor.BUTTON_COLOR_GRAY,
-                                                                        eButtonColor.BUTTON_COLOR_CREAM, "EQ", 210);
+                                                                        eButtonColor.BUTTON_COLOR_CREAM, "EQ", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_FAT_CHANNEL_EQ);
             m_FatChannelSwitch[EFatSectSwitchIndex.SWITCH_G] = new CButtonViewModel
                                                                         (eButtonColor.BUTTON_COLOR_MARON,
-                                                                        eButtonColor.BUTTON_COLOR_CREAM, "LR", 211);
+                                                                        eButtonColor.BUTTON_COLOR_CREAM, "LR", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_FAT_CHANNEL_LR);
             m_FatChannelSwitch[EFatSectSwitchIndex.SWITCH_H] = new CButtonViewModel
                                                                         (eButtonColor.BUTTON_COLOR_MARON,
-                                                                        eButtonColor.BUTTON_COLOR_CREAM, "MONO", 212);
+                                                                        eButtonColor.BUTTON_COLOR_CREAM, "MONO", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_FAT_CHANNEL_MONO);
 
             vSetSwitchFontSize();
         }

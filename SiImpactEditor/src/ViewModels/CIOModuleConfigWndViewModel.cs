@@ -108,7 +108,7 @@ namespace SiImpactEditor.ViewModels
                 // Twelve stage box slots per stage box are fixed here, so StageBoxSlot must hold
                 // at least 12 entries or indexing throws. With two slots this gives 24
                 // registrations.
-                for (int nStageBoxSlotIndex = 0; nStageBoxSlotIndex < 12; nStageBoxSlotIndex++)
+                for (int nStageBoxSlotIndex = 0; nStageBoxSlotIndex < CIOModuleCommonData.m_nSTAGE_BOX_SLOTS; nStageBoxSlotIndex++)
                 {
                     var StageBoxSlot = StageBox.StageBoxSlot[nStageBoxSlotIndex];
                     StageBoxSlot.RaiseRequestAddCard += vOnRequestStageBoxAddCard;

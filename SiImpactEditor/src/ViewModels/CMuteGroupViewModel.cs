@@ -8,6 +8,7 @@ using System.Windows.Media;
 using SiImpactEditor.Common;
 using SiImpactEditor.TestHarness;
 using SiImpactEditor.Models;
+using nsVirtualApiGc;
 
 namespace SiImpactEditor.ViewModels
 {
@@ -30,16 +31,16 @@ namespace SiImpactEditor.ViewModels
             // the group number, and slot 9 is VCA. Lookups go by tag, not slot, so tags 173 to 182
             // must stay unique.
             m_cSetUpBtnGrp = new CButtonViewModel[10];
-            m_cSetUpBtnGrp[0] = new CButtonViewModel(eButtonColor.eDark, eButtonColor.eGraphite, "MUTE", 174);
-            m_cSetUpBtnGrp[9] = new CButtonViewModel(eButtonColor.eBlue, eButtonColor.eGraphite, "VCA", 173);
-            m_cSetUpBtnGrp[1] = new CButtonViewModel(eButtonColor.eDark, eButtonColor.eGraphite, "1", 175);
-            m_cSetUpBtnGrp[2] = new CButtonViewModel(eButtonColor.eDark, eButtonColor.eGraphite, "2", 176);
-            m_cSetUpBtnGrp[3] = new CButtonViewModel(eButtonColor.eDark, eButtonColor.eGraphite, "3", 177);
-            m_cSetUpBtnGrp[4] = new CButtonViewModel(eButtonColor.eDark, eButtonColor.eGraphite, "4", 178);
-            m_cSetUpBtnGrp[5] = new CButtonViewModel(eButtonColor.eDark, eButtonColor.eGraphite, "5", 179);
-            m_cSetUpBtnGrp[6] = new CButtonViewModel(eButtonColor.eDark, eButtonColor.eGraphite, "6", 180);
-            m_cSetUpBtnGrp[7] = new CButtonViewModel(eButtonColor.eDark, eButtonColor.eGraphite, "7", 181);
-            m_cSetUpBtnGrp[8] = new CButtonViewModel(eButtonColor.eDark, eButtonColor.eGraphite, "8", 182);
+            m_cSetUpBtnGrp[0] = new CButtonViewModel(eButtonColor.eDark, eButtonColor.eGraphite, "MUTE", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_MUTE_SETUP);
+            m_cSetUpBtnGrp[9] = new CButtonViewModel(eButtonColor.eBlue, eButtonColor.eGraphite, "VCA", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_VCA_SETUP);
+            m_cSetUpBtnGrp[1] = new CButtonViewModel(eButtonColor.eDark, eButtonColor.eGraphite, "1", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_MUTE_01);
+            m_cSetUpBtnGrp[2] = new CButtonViewModel(eButtonColor.eDark, eButtonColor.eGraphite, "2", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_MUTE_02);
+            m_cSetUpBtnGrp[3] = new CButtonViewModel(eButtonColor.eDark, eButtonColor.eGraphite, "3", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_MUTE_03);
+            m_cSetUpBtnGrp[4] = new CButtonViewModel(eButtonColor.eDark, eButtonColor.eGraphite, "4", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_MUTE_04);
+            m_cSetUpBtnGrp[5] = new CButtonViewModel(eButtonColor.eDark, eButtonColor.eGraphite, "5", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_MUTE_05);
+            m_cSetUpBtnGrp[6] = new CButtonViewModel(eButtonColor.eDark, eButtonColor.eGraphite, "6", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_MUTE_06);
+            m_cSetUpBtnGrp[7] = new CButtonViewModel(eButtonColor.eDark, eButtonColor.eGraphite, "7", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_MUTE_07);
+            m_cSetUpBtnGrp[8] = new CButtonViewModel(eButtonColor.eDark, eButtonColor.eGraphite, "8", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_MUTE_08);
             // This must run after all ten slots are filled, because it dereferences every slot.
             vSetSwitchFontSize();
             m_MuteGroupEvent = CCommonEventHandlers.CtrlEventHandler;

@@ -46,15 +46,15 @@ namespace SiImpactEditor.ViewModels
         {
             //Solo - SIP(Solo-in-Place) indicator.
             m_cSIPIndicator = new CButtonViewModel(eButtonColor.eButtonColor_Green,
-                    eButtonColor.eButtonColor_Off, string.Empty, 65535);
+                    eButtonColor.eButtonColor_Off, string.Empty, (int)EGcControlID.E_GC_CONTROL_INVALID);
 
             //Solo - PFL(Pre-fader Listen) indicator.
             m_cPFLIndicator = new CButtonViewModel(eButtonColor.eButtonColor_Red,
-                eButtonColor.eButtonColor_Off, string.Empty, 65535);
+                eButtonColor.eButtonColor_Off, string.Empty, (int)EGcControlID.E_GC_CONTROL_INVALID);
 
             //Solo - AFL(After-fader Listen) indicator.
             m_cAFLIndicator = new CButtonViewModel(eButtonColor.eButtonColor_Yellow,
-                    eButtonColor.eButtonColor_Off, string.Empty, 65535);
+                    eButtonColor.eButtonColor_Off, string.Empty, (int)EGcControlID.E_GC_CONTROL_INVALID);
         }
 
         #endregion CONSTRUCTORS

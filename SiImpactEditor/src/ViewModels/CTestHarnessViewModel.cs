@@ -92,7 +92,7 @@ namespace SiImpactEditor.ViewModels
         private bool CheckWidgetBounds(int nControlID, EWidgetBounds eWidgetBounds)
         {
             bool bControlCheck = false;
-            if (65535 != nControlID)
+            if ((int)EGcControlID.E_GC_CONTROL_INVALID != nControlID)
             {
                 switch (eWidgetBounds)
                 {
@@ -184,7 +184,7 @@ namespace SiImpactEditor.ViewModels
 
                 // The response ID is derived from the control ID. For example, control 40 gives
                 // 300 + 7 = 307.
-                int nResponseID = 300 + (nControlID - 33);
+                int nResponseID = (int)EGcResponseID.E_GC_RESPONSE_FADER_01 + (nControlID - (int)EGcControlID.E_GC_CONTROL_ID_FADER_FIRST);
                 // Raised right after the send with no delay. Any status a verify handler sets on
                 // sender is then overwritten by the PASS below.
                 vVerifyConsoleEvent(sender, EExecuteVerifyEvent.VERIFY_SLIDER_EVENT, nResponseID, false, ExecuteEventArgs.Value);
@@ -250,7 +250,7 @@ namespace SiImpactEditor.ViewModels
             }
 
             nControlID = GetResponseID(ExecuteEventArgs.ObjectName);
-            if (65535 != nControlID)
+            if ((int)EGcResponseID.E_GC_RESPONSE_INVALID != nControlID)
             {
                 vVerifyConsoleEvent(sender, EExecuteVerifyEvent.VERIFY_LED_EVENT, nControlID
                                                                                 , ELedControlType.eResponseLed
