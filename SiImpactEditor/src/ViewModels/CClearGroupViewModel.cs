@@ -40,8 +40,8 @@ namespace SiImpactEditor.ViewModels
 
             // The last argument is the control ID passed to the constructor: 222 for CLR, 221
             // for SOLO CLR.
-            m_cClearBtnGroup[0] = new CButtonViewModel(eButtonColor.RED_COLOR, eButtonColor.DAR_GREEN_COLOR, "CLR", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_CLEAR);
-            m_cClearBtnGroup[1] = new CButtonViewModel(eButtonColor.ORANGE_COLOR, eButtonColor.DAR_GREEN_COLOR, "SOLO CLR", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_CLEAR_SOLO);
+            m_cClearBtnGroup[0] = new CButtonViewModel(eButtonColor.RED_COLOR, eButtonColor.DARK_GREEN_COLOR, "CLR", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_CLEAR);
+            m_cClearBtnGroup[1] = new CButtonViewModel(eButtonColor.ORANGE_COLOR, eButtonColor.DARK_GREEN_COLOR, "SOLO CLR", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_CLEAR_SOLO);
 
             // Must run after both buttons are created, since it sets the font on each.
             vSetSwitchFontSize();

@@ -143,7 +143,7 @@ namespace SiImpactEditor.ViewModels
                                                                         (eButtonColor.BUTTON_COLOR_GRAY,
                                                                         eButtonColor.BUTTON_COLOR_CREAM, "48V", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_FAT_CHANNEL_48V);
             m_FatChannelSwitch[EFatSectSwitchIndex.SWITCH_B] = new CButtonViewModel
-                                                                        (eButtonColor.BUTTON_COLOR_MARON,
+                                                                        (eButtonColor.BUTTON_COLOR_MAROON,
                                                                         eButtonColor.BUTTON_COLOR_CREAM, "Ø", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_FAT_CHANNEL_PHASE);
             m_FatChannelSwitch[EFatSectSwitchIndex.SWITCH_C] = new CButtonViewModel
                                                                         (eButtonColor.BUTTON_COLOR_YELLOW,
@@ -158,10 +158,10 @@ namespace SiImpactEditor.ViewModels
                                                                         (eButtonColor.BUTTON_COLOR_GRAY,
                                                                         eButtonColor.BUTTON_COLOR_CREAM, "EQ", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_FAT_CHANNEL_EQ);
             m_FatChannelSwitch[EFatSectSwitchIndex.SWITCH_G] = new CButtonViewModel
-                                                                        (eButtonColor.BUTTON_COLOR_MARON,
+                                                                        (eButtonColor.BUTTON_COLOR_MAROON,
                                                                         eButtonColor.BUTTON_COLOR_CREAM, "LR", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_FAT_CHANNEL_LR);
             m_FatChannelSwitch[EFatSectSwitchIndex.SWITCH_H] = new CButtonViewModel
-                                                                        (eButtonColor.BUTTON_COLOR_MARON,
+                                                                        (eButtonColor.BUTTON_COLOR_MAROON,
                                                                         eButtonColor.BUTTON_COLOR_CREAM, "MONO", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_FAT_CHANNEL_MONO);
 
             vSetSwitchFontSize();

@@ -51,11 +51,11 @@ namespace SiImpactEditor.ViewModels
 
             // Control IDs passed to the constructors: LR uses 99 for ON and 133 for SEL, MONO uses
             // 100 for ON and 134 for SEL.
-            m_cLRChannelONBtn = new CButtonViewModel(eButtonColor.RED_COLOR, eButtonColor.DAR_GREEN_COLOR, "", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_ON_LR);
-            m_cLRChannelSELBtn = new CButtonViewModel(eButtonColor.GREEN_COLOR, eButtonColor.DAR_GREEN_COLOR, "", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_SEL_LR);
+            m_cLRChannelONBtn = new CButtonViewModel(eButtonColor.RED_COLOR, eButtonColor.DARK_GREEN_COLOR, "", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_ON_LR);
+            m_cLRChannelSELBtn = new CButtonViewModel(eButtonColor.GREEN_COLOR, eButtonColor.DARK_GREEN_COLOR, "", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_SEL_LR);
 
-            m_cMONOChannelONBtn = new CButtonViewModel(eButtonColor.RED_COLOR, eButtonColor.DAR_GREEN_COLOR, "", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_ON_MONO);
-            m_cMONOChannelSELBtn = new CButtonViewModel(eButtonColor.GREEN_COLOR, eButtonColor.DAR_GREEN_COLOR, "", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_SEL_MONO);
+            m_cMONOChannelONBtn = new CButtonViewModel(eButtonColor.RED_COLOR, eButtonColor.DARK_GREEN_COLOR, "", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_ON_MONO);
+            m_cMONOChannelSELBtn = new CButtonViewModel(eButtonColor.GREEN_COLOR, eButtonColor.DARK_GREEN_COLOR, "", (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_SEL_MONO);
 
         }
 

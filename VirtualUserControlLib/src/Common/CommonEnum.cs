@@ -19,13 +19,13 @@ namespace VirtualUserControlLib.Common
         eGraphite = BUTTON_COLOR_OFF,
         BUTTON_COLOR_GRAY = BUTTON_COLOR_OFF,
         /// <summary>Dark green is the unlit state of the master and CLEAR buttons.</summary>
-        DAR_GREEN_COLOR = BUTTON_COLOR_OFF,
+        DARK_GREEN_COLOR = BUTTON_COLOR_OFF,
         #endregion
 
         #region Red
         RED_COLOR = 1,
         eButtonColor_Red = RED_COLOR,
-        BUTTON_COLOR_MARON = RED_COLOR,
+        BUTTON_COLOR_MAROON = RED_COLOR,
         E_BUTTON_COLOR_DARK_RED = RED_COLOR,
         #endregion
 

@@ -46,8 +46,8 @@ namespace VirtualUserControlLib.ViewModels
         {
             m_cChannelFader = new CVirtualFaderViewModel(nFaderSliderTag, stFaderStyle, dbFaderFillColor, dseFaderEffectColor);
             // Same colours as the master ON and SEL buttons.
-            m_cChannelFaderON = new CButtonViewModel(eButtonColor.RED_COLOR, eButtonColor.DAR_GREEN_COLOR, "ON", nFaderONBtnTag);
-            m_cChannelFaderSEL = new CButtonViewModel(eButtonColor.GREEN_COLOR, eButtonColor.DAR_GREEN_COLOR, "SEL", nFaderSELBtnTag);
+            m_cChannelFaderON = new CButtonViewModel(eButtonColor.RED_COLOR, eButtonColor.DARK_GREEN_COLOR, "ON", nFaderONBtnTag);
+            m_cChannelFaderSEL = new CButtonViewModel(eButtonColor.GREEN_COLOR, eButtonColor.DARK_GREEN_COLOR, "SEL", nFaderSELBtnTag);
             m_cChannelFaderSOLO = new CButtonViewModel(eButtonColor.eButtonColor_Yellow, eButtonColor.eButtonColor_Off, "SOLO", nFaderSOLOBtnTag);
             m_cChannelFaderRotary = new CRotaryEncoderViewModel(nFaderRotaryKnobTag);
             m_nFaderLabel = nFaderLabel;
