@@ -4,7 +4,7 @@ using System.Windows.Controls;
 namespace VirtualUserControlLib.Views
 {
     /// <summary>
-    /// CVirtualONButtonView.xaml 的交互逻辑
+    /// Interaction logic for CVirtualONButtonView.xaml
     /// </summary>
     public partial class CVirtualONButtonView 
     {
