@@ -45,8 +45,8 @@ namespace SiImpactEditor.ViewModels
         /// First and last SEL switch ids (strips, then LR and MONO); a lit SEL makes the
         /// control section follow that strip.
         /// </summary>
-        private const int m_nSEL_SWITCH_FIRST = 101;
-        private const int m_nSEL_SWITCH_LAST = 134;
+        private const int m_nSEL_SWITCH_FIRST = (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_SEL_FIRST;
+        private const int m_nSEL_SWITCH_LAST = (int)EGcControlID.E_GC_CONTROL_ID_SWITCH_SEL_MONO;
 
         /// <summary>
         /// The strip the control section shows: the index of the last lit SEL, -1 before any.
